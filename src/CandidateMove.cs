@@ -1,5 +1,4 @@
 using System;
-using ChessPositionTrainer.Encapsulate;
 using ChessPositionTrainer.Utilities;
 
 namespace ChessPositionTrainer

@@ -1,5 +1,4 @@
 using System;
-using ChessPositionTrainer.Encapsulate;
 using System.Data;
 using ChessPositionTrainer.Utilities;
 

@@ -1,5 +1,4 @@
 using System;
-using Cafechess.CommonLib.Utilities;
 using ChessPositionTrainer.Utilities;
 using System.Drawing;
 
