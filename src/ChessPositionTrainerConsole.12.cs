@@ -559,6 +559,21 @@ namespace ChessPositionTrainer
 			_threadPositionTree.Start();
 		}
 		
+		/// <summary>
+		/// treeRepertoire is never shown (see its declaration), so its events have nothing to do.
+		/// </summary>
+		private void treeRepertoire_AfterCollapse(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		{
+		}
+
+		private void treeRepertoire_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		{
+		}
+
+		private void treeRepertoire_AfterExpand(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		{
+		}
+
 		private void treePosition_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			string strFEN = TypConvert.ConvertToString(e.Node.Tag);

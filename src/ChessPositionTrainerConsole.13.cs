@@ -92,7 +92,7 @@ namespace ChessPositionTrainer
 						_igui.ClearLayer();
 						if (!_bTrainingMode && !_bPositionEditOn && !_bShowNovelty)
 						{
-							if (!(_boIni.HighlightCandidateMoves == enmMoveHighlighting.No) && _boCandidateMove != null)
+							if (!(_boIni.HighlightCandidateMoves == enmMoveHighlighting.NoHighlighting) && _boCandidateMove != null)
 							{
 								// The loop runs from the last candidate to the first, so the
 								// top-ranked arrow (index 0) is drawn last and appears on top of

@@ -480,7 +480,7 @@ namespace ChessPositionTrainer
 
         private void btnFirebirdImport_Click(object sender, EventArgs e)
         {
-            ChessPositionTrainer.Forms.PGN.Firebird.Import frmImport = new ChessPositionTrainer.Forms.PGN.Firebird.Import();
+            ChessPositionTrainer.Forms.PGN.Firebird.ImportIDictionary frmImport = new ChessPositionTrainer.Forms.PGN.Firebird.ImportIDictionary();
             // The repertoire GUID and the source file are fixed values here, not user choices.
             frmImport.Init(new Guid("aaa4d3fb-077d-43f4-8457-d1ef62e5e3fd"), @"C:\test.pgn", this._boIni);
             frmImport.ShowDialog();
@@ -488,7 +488,7 @@ namespace ChessPositionTrainer
 
         private void mniTestFirebird_Activate(object sender, EventArgs e)
         {
-            ChessPositionTrainer.Forms.PGN.Firebird.Import frmImport = new ChessPositionTrainer.Forms.PGN.Firebird.Import();
+            ChessPositionTrainer.Forms.PGN.Firebird.ImportIDictionary frmImport = new ChessPositionTrainer.Forms.PGN.Firebird.ImportIDictionary();
             frmImport.Init(new Guid("aaa4d3fb-077d-43f4-8457-d1ef62e5e3fd"), @"C:\test.pgn", this._boIni);
             frmImport.ShowDialog();
         }

@@ -22,8 +22,6 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public partial class ChessPositionTrainerConsole : System.Windows.Forms.Form, Cafechess.Validation.IValidationEvents, Cafechess.Engines.IChessEngineEvents, DgtElectronicBoardCpt.IDgtEvents
 	{
-		private delegate void AddTreeNodeDelegate(TreeNode treeNode, string strSANMove, string strCurrentFENnotation, enmColor udtColorToMove);
-		private delegate void ShowPositionListDelegate(Position[] boPosition);
 		private delegate void ShowTrainingScoreDelegate(int nCurrentScore, int nMaxScore);
 
 		/// <summary>
@@ -573,6 +571,36 @@ namespace ChessPositionTrainer
 				// Remove the DGT board event handling
 				this._coDgtElectronicBoard.RemoveEvents(this);
 			}
+		}
+
+		/// <summary>
+		/// The board reports whether it could be started; a failure is shown to the user.
+		/// </summary>
+		public void DgtEngineStartInfo(object sender, DgtStartInfoArgs eventArgs)
+		{
+			if (!eventArgs.Success)
+			{
+				MessageBox.Show(eventArgs.ErrorMessage, this.GetLocalization("Message.NoDgtBoardExistTitel"));
+			}
+		}
+
+		public void DgtEngineEndInfo(object sender, DgtEndInfoArgs eventArgs)
+		{
+		}
+
+		public void DgtEngineDgtDebug(object sender, string DgtDebug)
+		{
+			System.Diagnostics.Debug.WriteLine(DgtDebug);
+		}
+
+		public void DgtEngineError(object sender, DgtErrorArgs eventArgs)
+		{
+			MessageBox.Show(String.Join(Environment.NewLine, eventArgs.ErrorMessages), this.GetLocalization("Message.NoDgtBoardExistTitel"));
+		}
+
+		public void DgtEngineSignalError(object sender, string ErrorMessage)
+		{
+			MessageBox.Show(ErrorMessage, this.GetLocalization("Message.NoDgtBoardExistTitel"));
 		}
 		
 		#endregion

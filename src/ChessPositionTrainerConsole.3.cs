@@ -266,6 +266,17 @@ namespace ChessPositionTrainer
 			this.timerWaitingForSpace = new System.Windows.Forms.Timer(this.components);
 			this.timerShowCorrectMove = new System.Windows.Forms.Timer(this.components);
 			this.buttonItem2 = new TD.SandBar.ButtonItem();
+			this.treeRepertoire = new System.Windows.Forms.TreeView();
+			this.tabAnalysisEngine = new TD.SandDock.DockControl();
+			this.panAnalysisTop = new System.Windows.Forms.Panel();
+			this.tabLearnComment = new TD.SandDock.DockControl();
+			this.tabTrainingFeedbackEngine = new TD.SandDock.DockControl();
+			this.gamePanel = new System.Windows.Forms.Panel();
+			this.panLearnNavEditAddSequence = new System.Windows.Forms.Panel();
+			this.panLearnBottom = new System.Windows.Forms.Panel();
+			this.panLearnNavButtons = new System.Windows.Forms.Panel();
+			this.panTrainingMode = new System.Windows.Forms.Panel();
+			this.panTrainingNext = new System.Windows.Forms.Panel();
 			this.topSandBarDock.SuspendLayout();
 			this.leftSandDock.SuspendLayout();
 			this.tabRepertoireScore.SuspendLayout();

@@ -558,24 +558,24 @@ namespace ChessPositionTrainer
         }
         private void StopSubRepertoireThreads()
         {
-            // Abort is called only on threads whose state is not Stop.
-            if (_statePositionTree != enmState.Stop)
+            // Abort is called only on threads that are still running (not Pending).
+            if (_statePositionTree != enmState.Pending)
             {
                 _threadPositionTree.Abort();
             }
-            if (_statePositionList != enmState.Stop)
+            if (_statePositionList != enmState.Pending)
             {
                 _threadPositionList.Abort();
             }
-            if (_stateTrainingScore != enmState.Stop)
+            if (_stateTrainingScore != enmState.Pending)
             {
                 _threadTrainingScore.Abort();
             }
-            // This busy-waits until all three worker threads report Stop. It only ends when each
-            // thread sets its state to Stop itself, even after Abort.
+            // This busy-waits until all three worker threads report Pending. It only ends when each
+            // thread sets its state to Pending itself, even after Abort.
             do
             {
-            } while ((_stateTrainingScore != enmState.Stop) || (_statePositionList != enmState.Stop) || (_statePositionTree != enmState.Stop));
+            } while ((_stateTrainingScore != enmState.Pending) || (_statePositionList != enmState.Pending) || (_statePositionTree != enmState.Pending));
         }
         private void frmTrainingCenter_Closed(Object sender, EventArgs e)
         {
@@ -625,7 +625,7 @@ namespace ChessPositionTrainer
                 // not saved while the score is being recalculated.
                 do
                 {
-                } while (_stateTrainingScore != enmState.Stop);
+                } while (_stateTrainingScore != enmState.Pending);
                 _nTrainingNumberOfCorrectRuns = 0;
                 _bTrainingLineNotCorrect = true;
                 _nTrainingStatisticCorrectAnswersInARow = 0;

@@ -121,7 +121,7 @@ namespace ChessPositionTrainer
 
 		private void GetNextTrainingPositions()
 		{
-			if (_boIni.TrainingQueryType == enmTrainingQueryType.MissingMove)
+			if (_boIni.TrainingQueryType == enmTrainingQueryType.RandomSequence)
 			{	 //get missing move position
 				if (_boIni.TrainingSelectionType == enmTrainingSelectionType.AnyPosition)
 				{

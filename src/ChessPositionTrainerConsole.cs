@@ -338,6 +338,19 @@ namespace ChessPositionTrainer {
         private TD.SandBar.MenuButtonItem menuMainRepertoireDelete;
         private System.Windows.Forms.Splitter splitter1;
         private System.Windows.Forms.TreeView treePosition;
+        // Part3 (ChessPositionTrainerConsole.Designer.cs) suspends and sets up these controls of
+        // a later layout; the window shows none of them.
+        private System.Windows.Forms.TreeView treeRepertoire;
+        private TD.SandDock.DockControl tabAnalysisEngine;
+        private System.Windows.Forms.Panel panAnalysisTop;
+        private TD.SandDock.DockControl tabLearnComment;
+        private TD.SandDock.DockControl tabTrainingFeedbackEngine;
+        private System.Windows.Forms.Panel gamePanel;
+        private System.Windows.Forms.Panel panLearnNavEditAddSequence;
+        private System.Windows.Forms.Panel panLearnBottom;
+        private System.Windows.Forms.Panel panLearnNavButtons;
+        private System.Windows.Forms.Panel panTrainingMode;
+        private System.Windows.Forms.Panel panTrainingNext;
         private TD.SandBar.MenuButtonItem menuMainExtraFixPositionNotations;
         private System.Windows.Forms.ImageList imagePiecesClassic;
         private System.Windows.Forms.ImageList imageBoard;
@@ -514,16 +527,16 @@ namespace ChessPositionTrainer {
                 }
 
                 // check only if user wants to see update reminder or to run the update
-                if (_boIni.UpdateCheckMode != Utilities.enmUpdateCheckMode.Never) {
+                if (_boIni.UpdateCheckMode != Utilities.enmUpdateCheckMode.NoCheck) {
                     // do the actual check?
                     bool bDoCheck = false;
                     // This is the time elapsed since the stored check date. This handler never
                     // writes that date after a check, so how often the reminder repeats depends on
                     // where else LastUpdateDateCheck gets updated.
                     TimeSpan deltaTime = DateTime.Now.Subtract(_boIni.LastUpdateDateCheck);
-                    // With Always, every start of the application runs the check, whatever time
+                    // With EveryProgramStart, every start of the application runs the check, whatever time
                     // has passed.
-                    if (_boIni.UpdateCheckInterval == Utilities.enmUpdateCheckInterval.Always) { bDoCheck = true; }
+                    if (_boIni.UpdateCheckInterval == Utilities.enmUpdateCheckInterval.EveryProgramStart) { bDoCheck = true; }
                     if (_boIni.UpdateCheckInterval == Utilities.enmUpdateCheckInterval.EveryDay && deltaTime.TotalDays >= 1) { bDoCheck = true; }
                     if (_boIni.UpdateCheckInterval == Utilities.enmUpdateCheckInterval.EveryWeek && deltaTime.TotalDays >= 7) { bDoCheck = true; }
                     // A month is taken as a flat 30 days, so checks for different intervals drift
@@ -594,7 +607,7 @@ namespace ChessPositionTrainer {
             _boIni = _bomIniManager.GetIni();
 
             // check for setting application cuture first time startup
-            if (_boIni.Culture == Utilities.enmCulture.NotSet) {
+            if (_boIni.Culture == Utilities.enmCulture.Default) {
                 // Only a German system UI language leads to German. Every other language, such as
                 // French, falls back to English.
                 if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "de") {
