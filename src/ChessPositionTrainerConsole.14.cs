@@ -348,7 +348,7 @@ namespace ChessPositionTrainer
 		/// <param name="fileName">The file name which should be used in the zip archive.</param>
 		private void AddFileToZip(ICSharpCode.SharpZipLib.Zip.ZipOutputStream s, string fileNameFullPath, string fileName)
 		{
-			ICSharpCode.SharpZipLib.Checksums.Crc32 objCrc32 = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+			ICSharpCode.SharpZipLib.Checksum.Crc32 objCrc32 = new ICSharpCode.SharpZipLib.Checksum.Crc32();
 			FileStream osStream = File.OpenRead(fileNameFullPath);
 			// The whole file is read into memory in a single buffer, so a file's size is limited
 			// by available memory and by the int array length.

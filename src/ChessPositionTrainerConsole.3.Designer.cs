@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using TD.SandDock;
-using Bass.Net;
 using DgtElectronicBoardCpt;
 
 namespace ChessPositionTrainer

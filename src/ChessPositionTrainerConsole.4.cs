@@ -5,7 +5,7 @@ using System.Resources;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 using Cafechess.CommonDialogs;
 using Cafechess.Common;

@@ -6,7 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Text;
 using System.Security.Cryptography;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using TD.SandDock;
 using ICSharpCode.SharpZipLib.Zip;
 

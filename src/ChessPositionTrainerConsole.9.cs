@@ -16,8 +16,6 @@ using Cafechess.Pgn;
 using Cafechess.Plugins;
 using Cafechess.Validation;
 using DgtElectronicBoardCpt;
-using DgtElectronicBoardCpt.Information;
-using BlueBeach.Bass.NET;
 using ChessPositionTrainer.components;
 using ChessPositionTrainer.Database;
 using ChessPositionTrainer.Forms;

@@ -2,11 +2,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text;
-using Runtime.Motion.BassRenderer;
 using ChessPositionTrainer.Xml;
 using ICSharpCode.SharpZipLib.Zip;
-using FirebirdSql.Data.Firebird;
-using Runtime.Motion;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace ChessPositionTrainer
 {

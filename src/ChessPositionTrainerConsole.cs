@@ -448,7 +448,7 @@ namespace ChessPositionTrainer {
         /// </summary>
         public ChessPositionTrainerConsole() {
             // Use the OEM United States code page (437) for zip archives.
-            ICSharpCode.SharpZipLib.Zip.ZipConstants.DefaultCodePage = 437;
+            ICSharpCode.SharpZipLib.Zip.ZipStrings.CodePage = 437;
 
             // This must run before InitializeComponent, because it sets the thread's UI culture;
             // the designer code reads localized resources for that culture, so the whole interface

@@ -8,7 +8,7 @@ using System.Resources;
 using System.Threading;
 using System.Collections.Generic;
 using System.Text;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using ChessPositionTrainer.ObjectModel.BusinessObjects;
 using ChessPositionTrainer.Forms.PGN.Firebird;
 using ChessPositionTrainer.Utilities;

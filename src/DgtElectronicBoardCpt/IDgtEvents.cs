@@ -1,9 +1,10 @@
 namespace DgtElectronicBoardCpt
 {
     /// <summary>
-    /// The console form implements this to receive board start, end, debug and error callbacks.
+    /// The console form implements this to receive board start, end, debug and error callbacks,
+    /// and the board's own reports (moves, clock, setup) through IDgtBoardEvents.
     /// </summary>
-    public interface IDgtEvents
+    public interface IDgtEvents : IDgtBoardEvents
     {
         // Start Message
         void DgtEngineStartInfo(object sender, DgtStartInfoArgs eventArgs);

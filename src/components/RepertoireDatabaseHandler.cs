@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
-using FirebirdSql.Data.Firebird;
-using FirebirdSql.Data.Firebird.Isql;
+using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Isql;
 using ChessPositionTrainer.ObjectModel;
 using ChessPositionTrainer.ObjectModel.BusinessObjects;
 using ChessPositionTrainer.controls;
@@ -94,15 +94,15 @@ namespace ChessPositionTrainer.components
 			// The schema script is an embedded resource; the name has to match the default
 			// namespace plus the file name of the resource.
 			StreamReader tr = new StreamReader(assembly.GetManifestResourceStream(materialSQL));
-			FbScript script = new FbScript(tr);
+			FbScript script = new FbScript(tr.ReadToEnd());
 			script.Parse();
 			tr.Close();
 			#endregion			
 			FbBatchExecution fbe = new FbBatchExecution(myConnection);
 			// Every parsed statement runs as one batch on the open connection; an exception from
 			// Execute leaves the connection open.
-			foreach (string sql in script.Results)
-				fbe.SqlStatements.Add(sql);
+			foreach (FbStatement sql in script.Results)
+				fbe.Statements.Add(sql);
 			fbe.Execute();
 			myConnection.Close();
 		}

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using ChessPositionTrainer.BusinessObjects.Firebird;
-using ChessPositionTrainer.ObjectModel;
 using System.Threading;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using ChessPositionTrainer.Utilities;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird

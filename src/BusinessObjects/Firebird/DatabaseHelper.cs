@@ -1,6 +1,6 @@
 using System.Data;
 using ChessPositionTrainer.ObjectModel;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird
 {

@@ -1,5 +1,5 @@
 using System;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using ChessPositionTrainer.Utilities;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Threading;
 using ChessPositionTrainer.Utilities;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird
 {
@@ -310,8 +310,8 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
             // Tables[0] is assumed to exist here; an empty file with no schema table would throw.
             if (this._dsPosition.Tables[0].Rows.Count > 0)
             {                
-                nBlackPositions = Convert.ToInt32(this._dsPosition.Tables[0].Compute("Count(ColorToMove)", "ColorToMove=" + ((int)enmColor.Schwarz).ToString()));
-                nWhitePositions = Convert.ToInt32(this._dsPosition.Tables[0].Compute("Count(ColorToMove)", "ColorToMove=" + ((int)enmColor.Weiss).ToString()));                
+                nBlackPositions = Convert.ToInt32(this._dsPosition.Tables[0].Compute("Count(ColorToMove)", "ColorToMove=" + ((int)enmColor.Black).ToString()));
+                nWhitePositions = Convert.ToInt32(this._dsPosition.Tables[0].Compute("Count(ColorToMove)", "ColorToMove=" + ((int)enmColor.White).ToString()));                
             }
         }
 

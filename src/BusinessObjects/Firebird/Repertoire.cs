@@ -1,7 +1,7 @@
 using System;
 using ChessPositionTrainer.BusinessObjects;
 using ChessPositionTrainer.Utilities;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird
 {

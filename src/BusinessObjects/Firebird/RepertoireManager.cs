@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using ChessPositionTrainer.Utilities;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using ChessPositionTrainer.Utilities;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 {

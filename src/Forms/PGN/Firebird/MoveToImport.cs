@@ -1,5 +1,5 @@
 using System;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace ChessPositionTrainer.Forms.PGN.Firebird
 {
@@ -188,5 +188,14 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                 return _boRepertoire.RepertoireGUID;
             }
         }
+    }
+
+    /// <summary>
+    /// Whether a move of the game has been taken in yet.
+    /// </summary>
+    internal enum enmGameParsingStatus
+    {
+        NoGame,
+        MoveImported
     }
 }
