@@ -7,7 +7,7 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using ChessPositionTrainer.components;
 using ChessPositionTrainer.BusinessObjects;
 using ChessPositionTrainer.BusinessObjects.Firebird;
