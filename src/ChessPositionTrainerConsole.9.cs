@@ -5,8 +5,6 @@ using System.Collections;
 using System.Xml.Serialization;
 using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
-using SdBarMenu;
-using SandDock;
 using Cafechess;
 using Cafechess.Assistance;
 using Cafechess.Chessboard.Utilities;

@@ -1,0 +1,329 @@
+// Stands in for TD.SandDock (layout systems: split, tabbed window group, document group), built on Windows Forms.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TD.SandDock
+{
+	/// <summary>
+	/// A part of a container's layout, shown by a control of its own (View).
+	/// </summary>
+	public abstract class LayoutSystemBase
+	{
+		protected LayoutSystemBase(SizeF szWorking)
+		{
+			WorkingSize = szWorking;
+		}
+
+		/// <summary>
+		/// The size the part takes across its split.
+		/// </summary>
+		internal SizeF WorkingSize { get; set; }
+
+		internal DockContainer Container { get; private set; }
+
+		internal abstract Control View { get; }
+
+		internal abstract bool HasContent { get; }
+
+		/// <summary>
+		/// Whether the part takes room in its split: it has windows and is not collapsed.
+		/// </summary>
+		internal abstract bool Shown { get; }
+
+		internal abstract IEnumerable<ControlLayoutSystem> ControlLayoutSystems { get; }
+
+		internal virtual void SetContainer(DockContainer dcoContainer)
+		{
+			Container = dcoContainer;
+		}
+
+		internal abstract void Arrange();
+	}
+
+	/// <summary>
+	/// Parts side by side (Vertical) or one above the other (Horizontal), with splitters between them.
+	/// </summary>
+	public class SplitLayoutSystem : LayoutSystemBase
+	{
+		private readonly List<LayoutSystemBase> _arrSystems;
+		private readonly Panel _pnlView = new Panel();
+
+		public SplitLayoutSystem(int nWidth, int nHeight) : this(new SizeF(nWidth, nHeight), Orientation.Horizontal, new LayoutSystemBase[0])
+		{
+		}
+
+		public SplitLayoutSystem(int nWidth, int nHeight, Orientation udtSplitMode, LayoutSystemBase[] arrSystems) : this(new SizeF(nWidth, nHeight), udtSplitMode, arrSystems)
+		{
+		}
+
+		public SplitLayoutSystem(SizeF szWorking, Orientation udtSplitMode, LayoutSystemBase[] arrSystems) : base(szWorking)
+		{
+			SplitMode = udtSplitMode;
+			_arrSystems = arrSystems.ToList();
+		}
+
+		public Orientation SplitMode { get; set; }
+
+		internal override Control View => _pnlView;
+
+		internal override bool HasContent => _arrSystems.Any(ls => ls.HasContent);
+
+		internal override bool Shown => _arrSystems.Any(ls => ls.Shown);
+
+		internal override IEnumerable<ControlLayoutSystem> ControlLayoutSystems => _arrSystems.SelectMany(ls => ls.ControlLayoutSystems);
+
+		internal void Add(LayoutSystemBase lsPart)
+		{
+			_arrSystems.Add(lsPart);
+			lsPart.SetContainer(Container);
+			Container?.Arrange();
+		}
+
+		internal override void SetContainer(DockContainer dcoContainer)
+		{
+			base.SetContainer(dcoContainer);
+			_arrSystems.ForEach(ls => ls.SetContainer(dcoContainer));
+		}
+
+		/// <summary>
+		/// Docks the parts that are shown in a row, the last one filling the rest, with a splitter after
+		/// each other one. Sizes the user dragged are kept.
+		/// </summary>
+		internal override void Arrange()
+		{
+			DockStyle udtSide = SplitMode == Orientation.Horizontal ? DockStyle.Top : DockStyle.Left;
+			foreach (LayoutSystemBase ls in _arrSystems.Where(ls => ls.View.Parent == _pnlView && ls.View.Dock == udtSide))
+			{
+				ls.WorkingSize = ls.View.Size;
+			}
+			_pnlView.SuspendLayout();
+			_pnlView.Controls.Clear();
+			List<LayoutSystemBase> arrShown = _arrSystems.Where(ls => ls.Shown).ToList();
+			for (int i = arrShown.Count - 1; i >= 0; i--)
+			{
+				arrShown[i].Arrange();
+				Control ctlPart = arrShown[i].View;
+				if (i == arrShown.Count - 1)
+				{
+					ctlPart.Dock = DockStyle.Fill;
+					_pnlView.Controls.Add(ctlPart);
+					continue;
+				}
+				_pnlView.Controls.Add(new Splitter { Dock = udtSide });
+				ctlPart.Dock = udtSide;
+				ctlPart.Size = udtSide == DockStyle.Top ? new Size(ctlPart.Width, (int)arrShown[i].WorkingSize.Height) : new Size((int)arrShown[i].WorkingSize.Width, ctlPart.Height);
+				_pnlView.Controls.Add(ctlPart);
+			}
+			_pnlView.ResumeLayout();
+		}
+	}
+
+	/// <summary>
+	/// A group of windows shown as tabs under a caption with close and collapse buttons. Collapsed, it
+	/// leaves its split, and its windows are listed on the container's strip.
+	/// </summary>
+	public class ControlLayoutSystem : LayoutSystemBase
+	{
+		private readonly Panel _pnlView = new Panel();
+		private readonly TabControl _tabWindows = new TabControl();
+		private readonly ToolStrip _tsCaption = new ToolStrip();
+		private readonly ToolStripLabel _tslCaption = new ToolStripLabel();
+		private readonly ToolStripButton _tsbClose;
+		private bool _bCollapsed;
+		private bool _bChanging;
+
+		public ControlLayoutSystem(int nWidth, int nHeight, DockControl[] arrControls, DockControl dcSelected) : base(new SizeF(nWidth, nHeight))
+		{
+			bool bDocuments = this is DocumentLayoutSystem;
+			_tabWindows.Dock = DockStyle.Fill;
+			_tabWindows.Alignment = bDocuments ? TabAlignment.Top : TabAlignment.Bottom;
+			_tabWindows.ShowToolTips = true;
+			_tabWindows.SelectedIndexChanged += (sender, e) => OnSelectionChanged();
+			_tsCaption.Dock = DockStyle.Top;
+			_tsCaption.GripStyle = ToolStripGripStyle.Hidden;
+			_tsCaption.Items.Add(_tslCaption);
+			_tsbClose = CaptionButton("x", (sender, e) => SelectedControl?.Close());
+			if (!bDocuments)
+			{
+				CaptionButton("-", (sender, e) => Collapsed = true);
+			}
+			_pnlView.Controls.Add(_tabWindows);
+			_pnlView.Controls.Add(_tsCaption);
+			foreach (DockControl dc in arrControls)
+			{
+				Insert(dc, Controls.Count);
+			}
+			SelectedControl = dcSelected;
+		}
+
+		/// <summary>
+		/// Whether the group is folded away onto the container's strip.
+		/// </summary>
+		public bool Collapsed
+		{
+			get { return _bCollapsed; }
+			set
+			{
+				_bCollapsed = value;
+				Container?.Arrange();
+			}
+		}
+
+		/// <summary>
+		/// The window whose tab is selected.
+		/// </summary>
+		public DockControl SelectedControl
+		{
+			get { return _tabWindows.SelectedTab?.Tag as DockControl; }
+			set
+			{
+				TabPage tpWindow = PageOf(value);
+				if (tpWindow != null)
+				{
+					_tabWindows.SelectedTab = tpWindow;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The open windows of the group, in tab order.
+		/// </summary>
+		internal List<DockControl> Controls => _tabWindows.TabPages.Cast<TabPage>().Select(tp => (DockControl)tp.Tag).ToList();
+
+		internal override Control View => _pnlView;
+
+		internal override bool HasContent => _tabWindows.TabPages.Count > 0;
+
+		internal override bool Shown => HasContent && !_bCollapsed;
+
+		internal override IEnumerable<ControlLayoutSystem> ControlLayoutSystems => new[] { this };
+
+		internal override void SetContainer(DockContainer dcoContainer)
+		{
+			base.SetContainer(dcoContainer);
+			Controls.ForEach(Remember);
+			ApplyRenderer();
+		}
+
+		internal override void Arrange()
+		{
+			UpdateCaption();
+		}
+
+		/// <summary>
+		/// Shows the window as a tab at the index.
+		/// </summary>
+		internal void Insert(DockControl dc, int nIndex)
+		{
+			TabPage tpWindow = new TabPage(dc.TabText) { Tag = dc, ToolTipText = dc.ToolTipText };
+			DockControl dcSelected = SelectedControl;
+			dc.Dock = DockStyle.Fill;
+			tpWindow.Controls.Add(dc);
+			_bChanging = true;
+			_tabWindows.TabPages.Insert(Math.Min(nIndex, _tabWindows.TabPages.Count), tpWindow);
+			dc.LayoutSystem = this;
+			SelectedControl = dcSelected ?? dc;
+			if (Container != null)
+			{
+				Remember(dc);
+			}
+			Changed();
+		}
+
+		/// <summary>
+		/// Takes the window's tab away; the window remembers the group, to open there again.
+		/// </summary>
+		internal void Remove(DockControl dc)
+		{
+			TabPage tpWindow = PageOf(dc);
+			_bChanging = true;
+			_tabWindows.TabPages.Remove(tpWindow);
+			tpWindow.Controls.Remove(dc);
+			tpWindow.Dispose();
+			Changed();
+		}
+
+		internal void UpdateTab(DockControl dc)
+		{
+			TabPage tpWindow = PageOf(dc);
+			if (tpWindow != null)
+			{
+				tpWindow.Text = dc.TabText;
+				tpWindow.ToolTipText = dc.ToolTipText;
+				UpdateCaption();
+			}
+		}
+
+		internal void ApplyRenderer()
+		{
+			_tabWindows.Appearance = Container.Renderer.Appearance;
+		}
+
+		private void Remember(DockControl dc)
+		{
+			if (!Container.KnownControls.Contains(dc))
+			{
+				Container.KnownControls.Add(dc);
+			}
+		}
+
+		/// <summary>
+		/// After a tab came or went: shows only the selected page (Mono's TabControl leaves the page shown that
+		/// was selected before the indexes shifted), lays the container out and reports the active document.
+		/// </summary>
+		private void Changed()
+		{
+			_bChanging = false;
+			foreach (TabPage tpWindow in _tabWindows.TabPages)
+			{
+				tpWindow.Visible = tpWindow == _tabWindows.SelectedTab;
+			}
+			Container?.Arrange();
+			OnSelectionChanged();
+		}
+
+		private void OnSelectionChanged()
+		{
+			UpdateCaption();
+			if (!_bChanging)
+			{
+				(Container as DocumentContainer)?.CheckActiveDocument();
+			}
+		}
+
+		private TabPage PageOf(DockControl dc)
+		{
+			return _tabWindows.TabPages.Cast<TabPage>().FirstOrDefault(tp => tp.Tag == dc);
+		}
+
+		/// <summary>
+		/// Shows the selected window's text in the caption, and the close button if it may close.
+		/// </summary>
+		private void UpdateCaption()
+		{
+			_tslCaption.Text = SelectedControl?.TabText;
+			_tsbClose.Visible = SelectedControl?.Closable ?? false;
+		}
+
+		private ToolStripButton CaptionButton(string strText, EventHandler ehClick)
+		{
+			ToolStripButton tsbCaption = new ToolStripButton(strText) { Alignment = ToolStripItemAlignment.Right };
+			tsbCaption.Click += ehClick;
+			_tsCaption.Items.Add(tsbCaption);
+			return tsbCaption;
+		}
+	}
+
+	/// <summary>
+	/// The group of documents of a DocumentContainer: tabs on top, a close button, no collapsing.
+	/// </summary>
+	public class DocumentLayoutSystem : ControlLayoutSystem
+	{
+		public DocumentLayoutSystem(int nWidth, int nHeight, DockControl[] arrControls, DockControl dcSelected) : base(nWidth, nHeight, arrControls, dcSelected)
+		{
+		}
+	}
+}
