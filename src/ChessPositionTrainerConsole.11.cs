@@ -12,7 +12,6 @@ using ChessPositionTrainer.Utilities;
 using Cafechess.Control.Chessboard;
 using Cafechess.Validation;
 using Cafechess.Engines;
-using Glacial;
 using GlacialComponents.Controls;
 using BookTaker.Events;
 using DgtElectronicBoardCpt;

@@ -19,7 +19,6 @@ using ChessPositionTrainer.BusinessObjectModel.EntityOperation;
 using ChessPositionTrainer.BusinessObjectModel.EntityOperation.ArenaModeManager;
 using ChessPositionTrainer.components;
 using GlacialComponents.Controls;
-using WizardFramework;
 
 namespace ChessPositionTrainer
 {

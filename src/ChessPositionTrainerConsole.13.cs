@@ -21,7 +21,6 @@ using Cafechess.Engines;
 
 using ICSharpCode.SharpZipLib.Zip;
 using DgtElectronicBoardCpt;
-using WizardFramework;
 
 using ChessPositionTrainer.Utilities;
 using ChessPositionTrainer.components;

@@ -15,7 +15,6 @@ using Cafechess.Engines;
 using TD.SandBar;
 using TD.SandDock;
 
-using GlacialControls;
 
 using ChessPositionTrainer.Sound;
 using ChessPositionTrainer.components;
