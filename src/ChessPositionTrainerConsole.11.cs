@@ -13,7 +13,6 @@ using Cafechess.Control.Chessboard;
 using Cafechess.Validation;
 using Cafechess.Engines;
 using GlacialComponents.Controls;
-using BookTaker.Events;
 using DgtElectronicBoardCpt;
 using Cafechess.Control.MoveNavigation;
 

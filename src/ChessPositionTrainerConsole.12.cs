@@ -11,12 +11,7 @@ using Cafechess.Control.Chessboard;
 using Cafechess.CommonDotNet.MyException;
 using Cafechess.General;
 using Cafechess.Validation;
-using ChessPositionTrainer.UI;
 using ChessPositionTrainer.Utilities;
-using ChessPositionTrainer.BusinessObjectModel;
-using ChessPositionTrainer.BusinessObjectModel.EntityManager;
-using ChessPositionTrainer.BusinessObjectModel.EntityOperation;
-using ChessPositionTrainer.BusinessObjectModel.EntityOperation.ArenaModeManager;
 using ChessPositionTrainer.components;
 using GlacialComponents.Controls;
 

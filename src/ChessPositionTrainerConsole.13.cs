@@ -9,7 +9,6 @@ using TD.SandBar;
 using TD.SandDock;
 using GlacialComponents.Controls;
 
-using HtmlImport;
 
 using Cafechess;
 using Cafechess.Control;

@@ -23,11 +23,8 @@ using TD.SandDock;
 using ChessPositionTrainer.components;
 using ChessPositionTrainer.Forms;
 using ChessPositionTrainer.Forms.PGN;
-using ChessPositionTrainer.Forms.View;
 using ChessPositionTrainer.Utilities;
 using ChessPositionTrainer.Training;
-using ChessPositionTrainer.documents;
-using ChessPositionTrainer.tools;
 
 namespace ChessPositionTrainer
 {

@@ -8,7 +8,6 @@ using Cafechess.Control.Chessboard;
 using Cafechess.Control.Chessboard.Properties;
 using ChessPositionTrainer.Forms;
 using ChessPositionTrainer.Utilities;
-using ChessPositionTrainer.CustomResources;
 using GlacialComponents.Controls;
 using TD.SandBar;
 using TD.SandDock;

@@ -7,7 +7,6 @@ using Cafechess.Control.Chessboard;
 using TD.SandDock;
 using ChessPositionTrainer.components;
 using ChessPositionTrainer.Utilities;
-using ChessPositionTrainer.Manager;
 using ChessPositionTrainer.Training.WindowsForms;
 
 namespace ChessPositionTrainer

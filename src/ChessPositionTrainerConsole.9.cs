@@ -15,17 +15,10 @@ using Cafechess.Plugins;
 using Cafechess.Validation;
 using DgtElectronicBoardCpt;
 using ChessPositionTrainer.components;
-using ChessPositionTrainer.Database;
 using ChessPositionTrainer.Forms;
-using ChessPositionTrainer.Forms.Chessboard;
 using ChessPositionTrainer.Forms.Helpers;
-using ChessPositionTrainer.Forms.Training;
-using ChessPositionTrainer.res;
 using ChessPositionTrainer.Sound;
-using ChessPositionTrainer.Timer;
 using ChessPositionTrainer.Utilities;
-using Timer = ChessPositionTrainer.Timer.Timer;
-using ChessPositionTrainer.Web;
 
 namespace ChessPositionTrainer
 {

@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text;
-using ChessPositionTrainer.Xml;
 using ICSharpCode.SharpZipLib.Zip;
 using FirebirdSql.Data.FirebirdClient;
 
