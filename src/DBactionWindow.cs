@@ -20,7 +20,7 @@ namespace ChessPositionTrainer
 	{
 		#region Declaration Section
 
-		private System.Resources.ResourceManager _coResourceManager = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings",typeof(ChessPositionTrainerConsole).Assembly);
+		private System.Resources.ResourceManager _coResourceManager = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings",typeof(DBactionWindow).Assembly);
 
 		private System.Windows.Forms.TextBox	txtMoves;
 		private System.Windows.Forms.Label		label1;
@@ -272,11 +272,12 @@ namespace ChessPositionTrainer
 
 		private void DBactionWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Don't close automatically
-			MessageBox.Show(GetLocalization("Message.DatabaseActionWindowNotClosable"), GetLocalization("Message.DatabaseActionWindowNotClosableTitle"), MessageBoxButtons.OK);
-			// Cancel is always set, so every close request shows the message and the window stays
-			// open.
-			e.Cancel = true;
+			// Don't close while the job runs; StartDBaction closes the window when it has ended.
+			if (_stateDBaction == enmState.Active)
+			{
+				MessageBox.Show(GetLocalization("Message.DatabaseActionWindowNotClosable"), GetLocalization("Message.DatabaseActionWindowNotClosableTitle"), MessageBoxButtons.OK);
+				e.Cancel = true;
+			}
 		}
 
 		#endregion

@@ -46,6 +46,17 @@ namespace ChessPositionTrainer.Utilities
         AlwaysWhite = 1
     }
 
+    /// <summary>
+    /// How the import of the current game stands: a move that can't be played (or a null move)
+    /// stops the game's import from there on.
+    /// </summary>
+    public enum enmParsingStatus
+    {
+        OK,
+        ErrorMove,
+        ErrorNullMove
+    }
+
     #endregion
 
 #region Interface Options
