@@ -14,7 +14,6 @@ using Cafechess.Validation;
 using Cafechess.Engines;
 using GlacialComponents.Controls;
 using DgtElectronicBoardCpt;
-using Cafechess.Control.MoveNavigation;
 
 #endregion
 

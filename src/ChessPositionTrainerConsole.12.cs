@@ -8,7 +8,6 @@ using System.Media;
 using Cafechess.Engines;
 using Cafechess.Control;
 using Cafechess.Control.Chessboard;
-using Cafechess.CommonDotNet.MyException;
 using Cafechess.General;
 using Cafechess.Validation;
 using ChessPositionTrainer.Utilities;

@@ -15,7 +15,6 @@ using Cafechess.Control;
 using Cafechess.Control.Chessboard;
 using Cafechess.Validation;
 using Cafechess.Events;
-using Cafechess.Robot;
 using Cafechess.Engines;
 
 using ICSharpCode.SharpZipLib.Zip;

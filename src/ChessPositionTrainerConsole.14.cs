@@ -8,9 +8,7 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 
-using Cafechess.Control.Engine;
 using Cafechess.Control.Chessboard;
-using Cafechess.Data;
 using Cafechess.Engines;
 using Cafechess.Validation;
 

@@ -5,7 +5,6 @@ using System.IO;
 using System.Resources;
 using Cafechess.General;
 using Cafechess.Control.Chessboard;
-using Cafechess.Control.Chessboard.Properties;
 using ChessPositionTrainer.Forms;
 using ChessPositionTrainer.Utilities;
 using GlacialComponents.Controls;

@@ -7,10 +7,7 @@ using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
 
-using Cafechess.CommonDialogs;
-using Cafechess.Common;
 using Cafechess.Engines;
-using Cafechess.Pgn;
 using Cafechess.Validation;
 
 using DgtElectronicBoardCpt;

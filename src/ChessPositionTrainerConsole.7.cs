@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Cafechess;
 using Cafechess.Validation;
 using Cafechess.Control.Chessboard;
-using Cafechess.Common;
 using Cafechess.Engines;
 
 using TD.SandBar;

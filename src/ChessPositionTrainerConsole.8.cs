@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Cafechess.Common;
 using Cafechess.Control.Chessboard;
 using TD.SandDock;
 using ChessPositionTrainer.components;

@@ -13,7 +13,6 @@ using Cafechess.Validation;
 using Cafechess.Control;
 using Cafechess.Parsers;
 using Cafechess.Engines;
-using Cafechess.Control.PgnViewer;
 using ChessPositionTrainer.components;
 using DgtElectronicBoardCpt;
 using ChessPositionTrainer.Training.WindowsForms;
