@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using GlacialComponents.Controls;
 using Microsoft.Win32;
-using Cafechess.Common;
 using System.Data;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GlacialControls;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Data.Odbc;

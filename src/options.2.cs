@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
-using RichTextBoxExtended;
-using GlacialComponents.Controls;
 
 namespace ChessPositionTrainer
 {
