@@ -767,11 +767,11 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
             {
                 if (this._lastColorOfMainLine == enmColor.White)
                 {
-                    ((ImportMove)this._whitePositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
+                    ((ImportPosition)this._whitePositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
                 }
                 else
                 {
-                    ((ImportMove)this._blackPositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
+                    ((ImportPosition)this._blackPositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
                 }
             }
         }
@@ -1060,7 +1060,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
             try
             {
                 this.boImportRepertoire = new ImportRepertoire[1];
-                RepertoireManager bomRepertoireManager = new RepertoireManager();
+                BusinessObjects.Firebird.RepertoireManager bomRepertoireManager = new BusinessObjects.Firebird.RepertoireManager();
                 this.boImportRepertoire[0] = new ImportRepertoire(bomRepertoireManager.GetRepertoire(gidRepertoire));
                 this._gidRepertoire = gidRepertoire;
                 // used in MoveParsed etc.
@@ -1147,8 +1147,8 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                 }
                 this._bSkipVariation = this._boIni.ImportSkipVariations;
 
-                Repertoire[] boRepertoires;
-                RepertoireManager bomRepertoireManager = new RepertoireManager();
+                BusinessObjects.Firebird.Repertoire[] boRepertoires;
+                BusinessObjects.Firebird.RepertoireManager bomRepertoireManager = new BusinessObjects.Firebird.RepertoireManager();
                 boRepertoires = bomRepertoireManager.GetAllRepertoires();
                 this.boImportRepertoire = new ImportRepertoire[boRepertoires.Length];
                 int i;
