@@ -20,7 +20,7 @@ namespace ChessPositionTrainer
 	{
 		#region Declaration Section
 
-		private System.Resources.ResourceManager _coResourceManager = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings",typeof(DBactionWindow).Assembly);
+		private System.Resources.ResourceManager _coResourceManager = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings",typeof(ChessPositionTrainerConsole).Assembly);
 
 		private System.Windows.Forms.TextBox	txtMoves;
 		private System.Windows.Forms.Label		label1;

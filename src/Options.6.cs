@@ -428,8 +428,8 @@ namespace ChessPositionTrainer
 		private string GetLocalization(string key)
 		{
 			// A new ResourceManager is built on every call; strings come from the resources of the
-			// program's own assembly, and a missing key gives null.
-			System.Resources.ResourceManager rm = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings", typeof(Options).Assembly);
+			// assembly holding ChessPositionTrainerConsole, and a missing key gives null.
+			System.Resources.ResourceManager rm = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 			return rm.GetString(key);
 		}
 	}

@@ -21,7 +21,7 @@ namespace ChessPositionTrainer.Forms
 	/// </summary>
 	public class ImportGames : System.Windows.Forms.Form, IGameParserEvents, IValidationEvents
 	{
-		private System.Resources.ResourceManager _coResourceManager = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ImportGames).Assembly);
+		private System.Resources.ResourceManager _coResourceManager = new System.Resources.ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private Ini _boIni = null;
 		private Thread _threadImport = null;
 		FenNotation coFen = new FenNotation();

@@ -1,7 +1,6 @@
 using System;
 using Cafechess.Parsers;
 using Cafechess.Validation;
-using ChessPositionTrainer.MoveRepresentations;
 
 namespace ChessPositionTrainer.Training
 {
@@ -537,7 +536,7 @@ namespace ChessPositionTrainer.Training
       // CurrentLineOnly later replays that list.
       coMoveListToRepeat = new ChessPositionTrainer.components.MoveList(coTrainingOptions.TrainingRepertoire);
 
-      if (coTrainingOptions.QueryType == ChessPositionTrainer.Utilities.enmTrainingQueryType.OnlyFirstMove)
+      if (coTrainingOptions.QueryType == ChessPositionTrainer.Utilities.enmTrainingQueryType.RandomSequence)
         return GetWorstVariation(startPosition, coMoveListToRepeat, 1);
       else
       {
@@ -547,7 +546,7 @@ namespace ChessPositionTrainer.Training
 
     private ChessPositionTrainer.components.MoveList GetWorstVariation(string startPosition, ChessPositionTrainer.components.MoveList coMoveList)
     {
-      if (coTrainingOptions.QueryType == ChessPositionTrainer.Utilities.enmTrainingQueryType.OnlyFirstMove)
+      if (coTrainingOptions.QueryType == ChessPositionTrainer.Utilities.enmTrainingQueryType.RandomSequence)
         return GetWorstVariation(startPosition, coMoveList, 1);
       else
       {

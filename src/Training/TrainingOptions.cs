@@ -455,6 +455,42 @@ namespace ChessPositionTrainer.Training
             return (QueryType == enmTrainingQueryType.WholeVariation && HidePieces != Pieces.None);
         }
 
+        #region Storage
+
+        /// <summary>
+        /// The options stored in "training.ini" in the user's isolated storage, where the main
+        /// window keeps them too; the defaults when there are none or they cannot be read.
+        /// </summary>
+        public static TrainingOptions Load()
+        {
+            try
+            {
+                System.IO.IsolatedStorage.IsolatedStorageFile isoFile = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForAssembly();
+                using (System.IO.Stream s = new System.IO.IsolatedStorage.IsolatedStorageFileStream("training.ini", System.IO.FileMode.OpenOrCreate, isoFile))
+                {
+                    return (TrainingOptions)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(s);
+                }
+            }
+            catch (Exception)
+            {
+                return new TrainingOptions();
+            }
+        }
+
+        /// <summary>
+        /// Stores the options where Load reads them.
+        /// </summary>
+        public void Save()
+        {
+            System.IO.IsolatedStorage.IsolatedStorageFile isoFile = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForAssembly();
+            using (System.IO.Stream s = new System.IO.IsolatedStorage.IsolatedStorageFileStream("training.ini", System.IO.FileMode.Create, isoFile))
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(s, this);
+            }
+        }
+
+        #endregion
+
         #region ICloneable Members
 
         public object Clone()

@@ -323,8 +323,8 @@ namespace ChessPositionTrainer.Training
                 {
                     if ((EventFlipBoard != null) && !isDisposing)
                     {
-                        // A repertoire color other than zero puts white at the bottom.
-                        bool whiteAtBottom = coTrainingEngine.CurrentTrainingRepertoire.RepertoirColor != (Pieces) 0;
+                        // A White repertoire puts white at the bottom.
+                        bool whiteAtBottom = coTrainingEngine.CurrentTrainingRepertoire.RepertoirColor == enmColor.White;
                         EventFlipBoard(whiteAtBottom);
                     }
                     ShowPositionComment(coTrainingOptions.ShowPositionCommentAlways);
@@ -895,9 +895,9 @@ namespace ChessPositionTrainer.Training
             // Without a current move there is no position to mark, so nothing happens.
             if (coCurrentMove != null)
             {
-                ChessPositionTrainer.Training.PositionManager positionManager =
+                PositionManager positionManager =
                     this.coTrainingEngine.CurrentTrainingRepertoire.GetPositionManager();
-                ChessPositionTrainer.Training.Position position = positionManager.GetPosition(this.coCurrentMove.PositionBeforeMove);
+                Position position = positionManager.GetPosition(this.coCurrentMove.PositionBeforeMove);
                 position.ToDo = ChessPositionTrainer.Utilities.enmPositionToDo.InputNotCompleteYet;
                 // The second argument of SavePosition is passed as true.
                 positionManager.SavePosition(position, true);

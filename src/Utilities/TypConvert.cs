@@ -78,8 +78,9 @@ namespace ChessPositionTrainer.Utilities
 			{
 				return new Guid((byte[])value);
 			}
-			string strValue = Convert.ToString(value).Trim();
-			return strValue == string.Empty ? Guid.Empty : new Guid(strValue);
+			// Any other value (a list item that is no key yet, say) is no key: Guid.Empty.
+			Guid gidValue;
+			return Guid.TryParse(Convert.ToString(value).Trim(), out gidValue) ? gidValue : Guid.Empty;
 		}
 
 		public static DateTime ConvertToDateTime(object value)

@@ -103,6 +103,62 @@ namespace ChessPositionTrainer.Training.WindowsForms
 			this.chkShowPositionCommentAfterLastMoveOfLine.Enabled = !this.chkShowPositionCommentAlways.Checked;
 			this.chkWrongMoveShowPositionComment.Enabled = !this.chkShowPositionCommentAlways.Checked;
 		}
+
+		private void optPlayWholeLine_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.numPlayTillMove.Enabled = !this.optPlayWholeLine.Checked;
+		}
+
+		/// <summary>
+		/// The check box, the timer's seconds and the wait for space are read in GetOptions; a change
+		/// needs no other control changed.
+		/// </summary>
+		private void chkShowMovesPerSecondIndicator_Click(object sender, System.EventArgs e)
+		{
+		}
+
+		private void numMaxSecondsPerMove_ValueChanged(object sender, System.EventArgs e)
+		{
+		}
+
+		private void chkWaitForSpaceAfterWrongMove_CheckedChanged(object sender, System.EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// SetOptions runs before the dialog is shown, and a CheckedChanged handler runs only when a
+		/// value changes; so the dependent controls are enabled here from the loaded values.
+		/// </summary>
+		private void Options_Load(object sender, System.EventArgs e)
+		{
+			optQueryWholeVariation_CheckedChanged(sender, e);
+			optPlayTillMoveX_CheckedChanged(sender, e);
+			chkActivateTimer_CheckedChanged(sender, e);
+			chkShowPositionCommentAlways_CheckedChanged(sender, e);
+			if (this.optAlwaysFromStart.Checked || this.optAlwaysFromCurrentPosition.Checked)
+			{
+				this.optQueryRandom.Enabled = false;
+			}
+			if (this.optCorrectMoveTopRankedOnly.Checked)
+			{
+				optCorrectMoveTopRankedOnly_CheckedChanged(sender, e);
+			}
+			else if (this.optCorrectMoveAllBestMoves.Checked)
+			{
+				optCorrectMoveAllBestMoves_CheckedChanged(sender, e);
+			}
+		}
+
+		/// <summary>
+		/// Closing by the title bar leaves Abort true, as only OK clears it.
+		/// </summary>
+		private void Options_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+		}
+
+		private void Options_Deactivate(object sender, System.EventArgs e)
+		{
+		}
 		#endregion
 
 		#region Public Methods

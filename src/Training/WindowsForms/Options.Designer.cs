@@ -4,24 +4,6 @@ namespace ChessPositionTrainer.Training.WindowsForms
 {
     partial class Options
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -31,7 +13,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Options));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Options));
             this.panel2 = new System.Windows.Forms.Panel();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnAbort = new System.Windows.Forms.Button();
@@ -421,6 +403,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optPlayTillMoveX, "optPlayTillMoveX");
             this.optPlayTillMoveX.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optPlayTillMoveX.Name = "optPlayTillMoveX";
+            this.optPlayTillMoveX.CheckedChanged += new System.EventHandler(this.optPlayTillMoveX_CheckedChanged);
             this.toolTip1.SetToolTip(this.optPlayTillMoveX, resources.GetString("optPlayTillMoveX.ToolTip"));
             // 
             // numPlayTillMove
@@ -443,7 +426,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             0,
             0});
             this.numNumberOfCorrectRuns.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});
@@ -520,6 +503,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optAlwaysFromCurrentPosition, "optAlwaysFromCurrentPosition");
             this.optAlwaysFromCurrentPosition.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optAlwaysFromCurrentPosition.Name = "optAlwaysFromCurrentPosition";
+            this.optAlwaysFromCurrentPosition.CheckedChanged += new System.EventHandler(this.optAlwaysFromCurrentPosition_CheckedChanged);
             this.toolTip1.SetToolTip(this.optAlwaysFromCurrentPosition, resources.GetString("optAlwaysFromCurrentPosition.ToolTip"));
             // 
             // optAlwaysFromStart
@@ -527,6 +511,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optAlwaysFromStart, "optAlwaysFromStart");
             this.optAlwaysFromStart.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optAlwaysFromStart.Name = "optAlwaysFromStart";
+            this.optAlwaysFromStart.CheckedChanged += new System.EventHandler(this.optAlwaysFromStart_CheckedChanged);
             this.toolTip1.SetToolTip(this.optAlwaysFromStart, resources.GetString("optAlwaysFromStart.ToolTip"));
             // 
             // optOnlyPositionsWithNames
@@ -580,6 +565,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.chkShowPositionCommentAlways, "chkShowPositionCommentAlways");
             this.chkShowPositionCommentAlways.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.chkShowPositionCommentAlways.Name = "chkShowPositionCommentAlways";
+            this.chkShowPositionCommentAlways.CheckedChanged += new System.EventHandler(this.chkShowPositionCommentAlways_CheckedChanged);
             this.toolTip1.SetToolTip(this.chkShowPositionCommentAlways, resources.GetString("chkShowPositionCommentAlways.ToolTip"));
             // 
             // label7
@@ -689,6 +675,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optQueryWholeVariation, "optQueryWholeVariation");
             this.optQueryWholeVariation.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optQueryWholeVariation.Name = "optQueryWholeVariation";
+            this.optQueryWholeVariation.CheckedChanged += new System.EventHandler(this.optQueryWholeVariation_CheckedChanged);
             this.toolTip1.SetToolTip(this.optQueryWholeVariation, resources.GetString("optQueryWholeVariation.ToolTip"));
             // 
             // optQueryRandom
@@ -937,7 +924,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             0,
             0});
             this.numWaitTime.Minimum = new decimal(new int[] {
-            3,
+            0,
             0,
             0,
             0});
@@ -982,6 +969,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             this.dockControl3.Controls.Add(this.grpPreCalculating);
             this.dockControl3.Guid = new System.Guid("bfd2ee2d-ddcd-476c-93b3-116a91f158c8");
             this.dockControl3.Name = "dockControl3";
+            this.dockControl3.Closing += new System.ComponentModel.CancelEventHandler(this.dockControl3_Closing);
             this.dockControl3.TabText = resources.GetString("dockControl3.TabText");
             this.toolTip1.SetToolTip(this.dockControl3, resources.GetString("dockControl3.ToolTip"));
             this.dockControl3.ToolTipText = resources.GetString("dockControl3.ToolTipText");
@@ -1098,6 +1086,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optCorrectMoveAllNonNegativeMoves, "optCorrectMoveAllNonNegativeMoves");
             this.optCorrectMoveAllNonNegativeMoves.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optCorrectMoveAllNonNegativeMoves.Name = "optCorrectMoveAllNonNegativeMoves";
+            this.optCorrectMoveAllNonNegativeMoves.CheckedChanged += new System.EventHandler(this.optCorrectMoveAllNonNegativeMoves_CheckedChanged);
             this.toolTip1.SetToolTip(this.optCorrectMoveAllNonNegativeMoves, resources.GetString("optCorrectMoveAllNonNegativeMoves.ToolTip"));
             // 
             // optCorrectMoveAllBestMoves
@@ -1105,6 +1094,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optCorrectMoveAllBestMoves, "optCorrectMoveAllBestMoves");
             this.optCorrectMoveAllBestMoves.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optCorrectMoveAllBestMoves.Name = "optCorrectMoveAllBestMoves";
+            this.optCorrectMoveAllBestMoves.CheckedChanged += new System.EventHandler(this.optCorrectMoveAllBestMoves_CheckedChanged);
             this.toolTip1.SetToolTip(this.optCorrectMoveAllBestMoves, resources.GetString("optCorrectMoveAllBestMoves.ToolTip"));
             // 
             // optCorrectMoveTopRankedOnly
@@ -1112,6 +1102,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optCorrectMoveTopRankedOnly, "optCorrectMoveTopRankedOnly");
             this.optCorrectMoveTopRankedOnly.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optCorrectMoveTopRankedOnly.Name = "optCorrectMoveTopRankedOnly";
+            this.optCorrectMoveTopRankedOnly.CheckedChanged += new System.EventHandler(this.optCorrectMoveTopRankedOnly_CheckedChanged);
             this.toolTip1.SetToolTip(this.optCorrectMoveTopRankedOnly, resources.GetString("optCorrectMoveTopRankedOnly.ToolTip"));
             // 
             // grpContinue
@@ -1128,6 +1119,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optContinueOnlyPreCalculatedMove, "optContinueOnlyPreCalculatedMove");
             this.optContinueOnlyPreCalculatedMove.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optContinueOnlyPreCalculatedMove.Name = "optContinueOnlyPreCalculatedMove";
+            this.optContinueOnlyPreCalculatedMove.CheckedChanged += new System.EventHandler(this.optContinueOnlyPreCalculatedMove_CheckedChanged);
             this.toolTip1.SetToolTip(this.optContinueOnlyPreCalculatedMove, resources.GetString("optContinueOnlyPreCalculatedMove.ToolTip"));
             // 
             // optContinueAllCorrectMoves
@@ -1135,6 +1127,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
             resources.ApplyResources(this.optContinueAllCorrectMoves, "optContinueAllCorrectMoves");
             this.optContinueAllCorrectMoves.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             this.optContinueAllCorrectMoves.Name = "optContinueAllCorrectMoves";
+            this.optContinueAllCorrectMoves.CheckedChanged += new System.EventHandler(this.optContinueAllCorrectMoves_CheckedChanged);
             this.toolTip1.SetToolTip(this.optContinueAllCorrectMoves, resources.GetString("optContinueAllCorrectMoves.ToolTip"));
             // 
             // dockControl7

@@ -6,10 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using ChessPositionTrainer.UI ;
-using GlacialComponents.Controls.Glacial ;
 
-using SandDock;
 
 
 namespace ChessPositionTrainer.Training.WindowsForms

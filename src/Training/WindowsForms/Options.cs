@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Cafechess.Common;
 using ChessPositionTrainer.components;
 
 namespace ChessPositionTrainer.Training.WindowsForms

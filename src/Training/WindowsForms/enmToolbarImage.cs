@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using ChessPositionTrainer.components;
 using Cafechess.General.Chess;
 using System.Media;
-using Soap.GlacialComponents;
-using Soap.RichTextBoxExtended;
 using ChessPositionTrainer.Utilities;
-using TrayNotifier;
 
 namespace ChessPositionTrainer.Training.WindowsForms
 {
