@@ -27,8 +27,18 @@ namespace ChessPositionTrainer
 	{      
         #region events
 
+        private bool _bWindowClosing = false;
+
         private void CloseWindow()
         {
+            // Application.Exit below raises Closing again, which calls this method once more. The
+            // second call has nothing left to do; under Mono, which has no guard against that
+            // re-entry, it would otherwise call Application.Exit without end.
+            if (_bWindowClosing)
+            {
+                return;
+            }
+            _bWindowClosing = true;
             try
             {
                 XboardChessEngine_Stop();

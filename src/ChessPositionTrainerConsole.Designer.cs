@@ -18,16 +18,8 @@ namespace ChessPositionTrainer
             GlacialComponents.Controls.GLColumn colPositionLabel = new GlacialComponents.Controls.GLColumn();
             GlacialComponents.Controls.GLColumn colTrainingScore = new GlacialComponents.Controls.GLColumn();
             GlacialComponents.Controls.GLColumn colComment = new GlacialComponents.Controls.GLColumn();
-            this.leftSandDock.SuspendLayout();
-            this.tabRepertoireScore.SuspendLayout();
-            this.tabMoveList.SuspendLayout();
-            this.tabPositionList.SuspendLayout();
-            this.bottomSandDock.SuspendLayout();
-            this.tabPositionTree.SuspendLayout();
-            this.panPositionTreeBottom.SuspendLayout();
-            this.tabTrainingResult.SuspendLayout();
-            this.tabPosition.SuspendLayout();
-            this.tabCandidateMoves.SuspendLayout();
+            // The controls that InitializeComponent has suspended already (and Part7 resumes) are
+            // not suspended a second time here, or their layout would never run again.
             this.topSandDock.SuspendLayout();
             this.tabAnalysisEngine.SuspendLayout();
             this.panAnalysisTop.SuspendLayout();
@@ -40,7 +32,6 @@ namespace ChessPositionTrainer
             this.panTrainingMode.SuspendLayout();
             this.panTrainingNext.SuspendLayout();
             this.sandDockManager1.SuspendLayout();
-            this.SuspendLayout();
             // 
             // treeRepertoire
             // 
