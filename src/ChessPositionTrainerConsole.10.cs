@@ -279,6 +279,8 @@ namespace ChessPositionTrainer
 
 		private void menuMainSubRepertoireRemove_Activate(object sender, System.EventArgs e)
 		{
+            // Saved first, so the last position and move list that go with it are the current ones.
+            this.SaveSubRepertoire();
             this.RemoveSubRepertoire();
 		}
         

@@ -494,9 +494,8 @@ namespace ChessPositionTrainer
                     lvMoves.Items[lvMoves.Items.Count - 1].SubItems[1].Tag = strPositionsWhite[i];
                     strLastPosition = strPositionsWhite[i];
                     // Split always returns at least one element, so an empty Black string becomes
-                    // one empty entry. That entry still fills the Black cell of the first row and
-                    // makes it the last position.
-                    if (i < strMovesBlack.Length)
+                    // one empty entry; it is skipped, or a lone White move would lose its position.
+                    if (i < strMovesBlack.Length && strMovesBlack[i] != String.Empty)
                     {
                         lvMoves.Items[lvMoves.Items.Count - 1].SubItems[2].Text = strMovesBlack[i];
                         lvMoves.Items[lvMoves.Items.Count - 1].SubItems[2].Tag = strPositionsBlack[i];

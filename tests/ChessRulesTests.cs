@@ -74,14 +74,8 @@ namespace ChessPositionTrainer.Tests
 					if (!(frm is ImportGames)) { frm.Close(); break; }
 			};
 			timer.Start();
-			try
-			{
-				frmImportGames.ShowDialog();
-			}
-			catch (ObjectDisposedException)
-			{
-				// The form disposes itself at the end of its Load.
-			}
+			frmImportGames.ShowDialog();
+			frmImportGames.Dispose();
 			timer.Stop();
 
 			// Read back from the files, as on the next start.

@@ -72,6 +72,15 @@ namespace ChessPositionTrainer.Tests
 				OpenAndClose(NewOptions(boIni, udtTab));
 			}
 
+			// The move list control, on a plain window.
+			ChessPositionTrainer.controls.MoveListView ctlMoveList = new ChessPositionTrainer.controls.MoveListView();
+			Form frmMoveList = new Form();
+			frmMoveList.Controls.Add(ctlMoveList);
+			frmMoveList.Show();
+			Application.DoEvents();
+			CheckControls(frmMoveList, ctlMoveList);
+			frmMoveList.Close();
+
 			// DeleteCandidateMove: its Load runs the job, so it is not shown here.
 			DBactionWindow frmDBaction = new DBactionWindow();
 			frmDBaction.Init("Delete positions and moves", enmDBaction.DeleteMoves, null, null, null, null, null, boIni);

@@ -50,6 +50,10 @@ namespace ChessPositionTrainer.Tests
 			_coAnswerer.Tick += new EventHandler(AnswerMessageBoxes);
 			_coAnswerer.Start();
 			Form = new ChessPositionTrainerConsole();
+			// Mono's file dialogs start in the folder they last showed, which a finished test has
+			// deleted: start them in an existing one.
+			Get<FileDialog>("openFileDialog1").InitialDirectory = Path.GetTempPath();
+			Get<FileDialog>("saveFileDialog1").InitialDirectory = Path.GetTempPath();
 			Form.Show();
 			Pump(500);
 		}
@@ -167,6 +171,18 @@ namespace ChessPositionTrainer.Tests
 			}
 			Pump(200);
 			_coAnswerer.Dispose();
+			// Closing ends with the program's Application.Exit, which leaves a quit message for
+			// this thread; a short message loop takes it, or the next window's first dialog would
+			// end at once.
+			using (Form frmDrain = new Form())
+			using (Timer coClose = new Timer())
+			{
+				frmDrain.ShowInTaskbar = false;
+				coClose.Interval = 100;
+				coClose.Tick += delegate { coClose.Stop(); frmDrain.Close(); };
+				coClose.Start();
+				Application.Run(frmDrain);
+			}
 			DeleteSettings();
 		}
 	}

@@ -1256,8 +1256,9 @@ namespace ChessPositionTrainer.Forms
 				MessageBox.Show(strMessage, GetLocalization("Message.UpdateSubRepertoiresTitle"), MessageBoxButtons.OK);
 			}
 
+			// Closed only: the callers dispose the window after ShowDialog, which fails on a
+			// window disposed inside its Load.
 			this.Close();
-			this.Dispose();
 		}
 
 		#region IMove Members
