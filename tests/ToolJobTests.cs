@@ -355,6 +355,24 @@ namespace ChessPositionTrainer.Tests
 		}
 
 		[Fact]
+		public void EngineAnalysisShowsTheEnginesLinesForTheBoard()
+		{
+			NewRepertoire(null);
+			// The engine the options dialog names: Debian's gnuchess, which speaks xboard.
+			_coWindow.Get<Ini>("_boIni").XboardEnginePath = "/usr/games/gnuchess";
+			_coWindow.Click("menuMainExtraEngine");
+			TextBox txtAnalysis = _coWindow.Get<TextBox>("txtXboardAnalysis");
+			for (int i = 0; i < 100 && txtAnalysis.Text.Trim() == string.Empty; i++)
+			{
+				_coWindow.Pump(200);
+			}
+			// A line of the engine: depth, score, time, nodes and moves from the position after 1.e4 e5.
+			Assert.Matches(@"\d+\s+[-+]\d+\.\d+\s+[\d.]+\s+\d+\s+[KQRBN]?[a-h]", txtAnalysis.Text);
+			_coWindow.Click("menuMainExtraEngine");
+			Assert.Null(_coWindow.Get<object>("XboardEngine"));
+		}
+
+		[Fact]
 		public void AMoveOnTheDgtBoardLandsOnTheMainBoardAsACandidateMove()
 		{
 			NewRepertoire(null);
