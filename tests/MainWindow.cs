@@ -84,6 +84,37 @@ namespace ChessPositionTrainer.Tests
 		}
 
 		/// <summary>
+		/// A new repertoire made through the New menu: its file dialog gets the path, the
+		/// sub-repertoire dialog the name of the first sub-repertoire.
+		/// </summary>
+		public void NewRepertoire(string strFile, string strSubRepertoire)
+		{
+			Action<Form> fnDialog = OnDialog;
+			OnDialog = delegate(Form frmDialog)
+			{
+				if (frmDialog is RepertoireInfoDialog)
+				{
+					((RepertoireInfoDialog)frmDialog).RepertoireName = strSubRepertoire;
+					Press(frmDialog, "OK");
+				}
+				else
+				{
+					FillFileDialog(frmDialog, strFile);
+				}
+			};
+			Click("menuMainRepertoireNew");
+			OnDialog = fnDialog;
+		}
+
+		/// <summary>
+		/// Clicks the button below the parent with the given name or text.
+		/// </summary>
+		public static void Press(Control ctlParent, string strButton)
+		{
+			((Button)Find(ctlParent, delegate(Control ctl) { return ctl is Button && (ctl.Name == strButton || ctl.Text.Replace("&", "") == strButton); })).PerformClick();
+		}
+
+		/// <summary>
 		/// Types a path into a file dialog and presses its Save or Open button.
 		/// </summary>
 		public static void FillFileDialog(Form frmDialog, string strPath)

@@ -36,19 +36,7 @@ namespace ChessPositionTrainer.Tests
 		private void NewRepertoire()
 		{
 			_coWindow = new MainWindow(string.Empty);
-			_coWindow.OnDialog = delegate(Form frmDialog)
-			{
-				if (frmDialog is RepertoireInfoDialog)
-				{
-					((RepertoireInfoDialog)frmDialog).RepertoireName = "Italian";
-					((Button)MainWindow.Find(frmDialog, delegate(Control ctl) { return ctl is Button && ctl.Text == "OK"; })).PerformClick();
-				}
-				else
-				{
-					MainWindow.FillFileDialog(frmDialog, Path.Combine(_strFolder, "Mine.xmr"));
-				}
-			};
-			_coWindow.Click("menuMainRepertoireNew");
+			_coWindow.NewRepertoire(Path.Combine(_strFolder, "Mine.xmr"), "Italian");
 		}
 
 		[Fact]

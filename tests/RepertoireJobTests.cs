@@ -55,7 +55,7 @@ namespace ChessPositionTrainer.Tests
 				if (frmDialog is RepertoireInfoDialog)
 				{
 					((RepertoireInfoDialog)frmDialog).RepertoireName = _strName;
-					PressOK(frmDialog);
+					MainWindow.Press(frmDialog, "OK");
 				}
 				else if (frmDialog is SubRepertoireSelection)
 				{
@@ -67,23 +67,18 @@ namespace ChessPositionTrainer.Tests
 							cbo.SelectedItem = boRepertoire;
 						}
 					}
-					PressOK(frmDialog);
+					MainWindow.Press(frmDialog, "OK");
 				}
 				else if (frmDialog is EditPosition)
 				{
 					((EditPosition)frmDialog).FEN = _strFen;
-					PressOK(frmDialog);
+					MainWindow.Press(frmDialog, "OK");
 				}
 				else if (!(frmDialog is DBactionWindow))
 				{
 					MainWindow.FillFileDialog(frmDialog, _strPath);
 				}
 			};
-		}
-
-		private static void PressOK(Form frmDialog)
-		{
-			((Button)MainWindow.Find(frmDialog, delegate(Control ctl) { return ctl is Button && ctl.Text == "OK"; })).PerformClick();
 		}
 
 		/// <summary>
@@ -94,7 +89,7 @@ namespace ChessPositionTrainer.Tests
 			Open(string.Empty);
 			_strPath = InFolder("Mine.xmr");
 			_strName = strSubRepertoire;
-			_coWindow.Click("menuMainRepertoireNew");
+			_coWindow.NewRepertoire(_strPath, strSubRepertoire);
 		}
 
 		private void AddSubRepertoire(string strName)

@@ -56,19 +56,7 @@ namespace ChessPositionTrainer.Tests
 		private IChessboardGui NewRepertoire(Action<Form> fnDialog)
 		{
 			_coWindow = new MainWindow(string.Empty);
-			_coWindow.OnDialog = delegate(Form frmDialog)
-			{
-				if (frmDialog is RepertoireInfoDialog)
-				{
-					((RepertoireInfoDialog)frmDialog).RepertoireName = "Italian";
-					Press(frmDialog, "OK");
-				}
-				else
-				{
-					MainWindow.FillFileDialog(frmDialog, PathOf("Mine.xmr"));
-				}
-			};
-			_coWindow.Click("menuMainRepertoireNew");
+			_coWindow.NewRepertoire(PathOf("Mine.xmr"), "Italian");
 			IChessboardGui igui = Board.ChessBoardGui;
 			igui.Validation.Move(Pieces.WhitePawn, "e2", "e4");
 			igui.Validation.Move(Pieces.BlackPawn, "e7", "e5");
@@ -80,14 +68,6 @@ namespace ChessPositionTrainer.Tests
 		private ChessBoardII Board
 		{
 			get { return _coWindow.Get<ChessBoardII>("_objChessboard"); }
-		}
-
-		/// <summary>
-		/// Clicks the button with the given name or text.
-		/// </summary>
-		private static void Press(Control ctlParent, string strButton)
-		{
-			((Button)MainWindow.Find(ctlParent, delegate(Control ctl) { return ctl is Button && (ctl.Name == strButton || ctl.Text.Replace("&", "") == strButton); })).PerformClick();
 		}
 
 		private static void Type(Control ctlParent, string strName, string strText)
@@ -163,7 +143,7 @@ namespace ChessPositionTrainer.Tests
 						((TrackBar)frmDialog.Controls.Find("trackBarKnowledge", true)[0]).Value = 35;
 						while (frmDialog.Visible && nWizardPages++ < 20)
 						{
-							Press(wiz, wiz.SelectedPage is Divelements.WizardFramework.FinishPage ? wiz.FinishText.Replace("&", "") : wiz.NextText.Replace("&", ""));
+							MainWindow.Press(wiz, wiz.SelectedPage is Divelements.WizardFramework.FinishPage ? wiz.FinishText.Replace("&", "") : wiz.NextText.Replace("&", ""));
 						}
 					}
 				});
@@ -205,12 +185,12 @@ namespace ChessPositionTrainer.Tests
 			{
 				if (frmDialog is ImportOptions)
 				{
-					Press(frmDialog, "btnOK");
+					MainWindow.Press(frmDialog, "btnOK");
 				}
 				else if (frmDialog is RepertoireInfoDialog)
 				{
 					((RepertoireInfoDialog)frmDialog).RepertoireName = "Sicilian";
-					Press(frmDialog, "OK");
+					MainWindow.Press(frmDialog, "OK");
 				}
 				else if (!(frmDialog is ImportGames))
 				{
@@ -239,7 +219,7 @@ namespace ChessPositionTrainer.Tests
 					Type(frmDialog, "txtWatchFile", PathOf("watched.pgn"));
 					Type(frmDialog, "txtArchiveFile", PathOf("archive.pgn"));
 					Type(frmDialog, "txtPlayerName", "Me");
-					Press(frmDialog, "btnOK");
+					MainWindow.Press(frmDialog, "btnOK");
 				}
 			});
 
@@ -274,20 +254,20 @@ namespace ChessPositionTrainer.Tests
 				if (frmDialog is ImportEpdOptions)
 				{
 					((CheckBox)frmDialog.Controls.Find("chkAddNewPositions", true)[0]).Checked = true;
-					Press(frmDialog, "btnOK");
+					MainWindow.Press(frmDialog, "btnOK");
 				}
 				else if (frmDialog is ExportOptions)
 				{
-					Press(frmDialog, "btnOK");
+					MainWindow.Press(frmDialog, "btnOK");
 				}
 				else if (frmDialog is ExportEpdOptions)
 				{
-					Press(frmDialog, "OK");
+					MainWindow.Press(frmDialog, "OK");
 				}
 				else if (frmDialog is RepertoireInfoDialog)
 				{
 					((RepertoireInfoDialog)frmDialog).RepertoireName = "Copy";
-					Press(frmDialog, "OK");
+					MainWindow.Press(frmDialog, "OK");
 				}
 				else if (!(frmDialog is Export || frmDialog is ExportEpd || frmDialog is ImportEpd))
 				{
@@ -320,7 +300,7 @@ namespace ChessPositionTrainer.Tests
 					{
 						// As the colour dialog behind the button sets it.
 						((Options)frmDialog).ChessboardWhiteSquareColor = Color.FromArgb(255, 0, 0);
-						Press(frmDialog, "btnOK");
+						MainWindow.Press(frmDialog, "btnOK");
 					}
 				});
 				_coWindow.Click("menuMainExtraOptions");
