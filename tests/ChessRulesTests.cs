@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ChessPositionTrainer;
 using ChessPositionTrainer.components;
@@ -65,18 +66,21 @@ namespace ChessPositionTrainer.Tests
 
 			ImportGames frmImportGames = new ImportGames();
 			frmImportGames.Init(new PositionManager(Path.Combine(_strFolder, "Open.xmp")), new CandidateMoveManager(Path.Combine(_strFolder, "Open.xmc")), strPgn, boIni);
-			// The import ends with a report box: it is closed as soon as it shows.
+			// The import ends with a report box: its text is kept and it is closed as soon as it shows.
+			string strReport = null;
 			Timer timer = new Timer();
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
 				foreach (Form frm in Application.OpenForms)
-					if (!(frm is ImportGames)) { frm.Close(); break; }
+					if (!(frm is ImportGames)) { strReport = (string)frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm); frm.Close(); break; }
 			};
 			timer.Start();
 			frmImportGames.ShowDialog();
 			frmImportGames.Dispose();
 			timer.Stop();
+			// 13 legal moves; the illegal castling is no move read.
+			Assert.Contains("Moves read: 13", strReport);
 
 			// Read back from the files, as on the next start.
 			PositionManager bomPositionManager = new PositionManager(Path.Combine(_strFolder, "Open.xmp"));

@@ -72,6 +72,9 @@ namespace ChessPositionTrainer.Tests
 			// ce is from the side to move.
 			Assert.Contains(FEN_E4 + " ce -35; c1 \"²\";", File.ReadAllText(strFile));
 
+			// Two records with moves (the illegal "Ke2" is passed over) and a line that is no record.
+			File.AppendAllText(strFile, FEN_D4D5 + " bm c4 Ke2; pm Nf3;\n" + FEN_E4E5 + " bm Nf3; pm Nc3;\nthis is not an epd line\n");
+			_boIni.ImportAddNewMoves = enmImportMoves.AllMoves;
 			_boIni.ImportAddNewPosition = true;
 			_boIni.ImportUpdateComputerAssessment = true;
 			_boIni.ImportUpdateNotatorAssessment = true;
@@ -83,7 +86,11 @@ namespace ChessPositionTrainer.Tests
 
 			// Read back from the file the import committed.
 			PositionManager bomReadBack = new PositionManager(Path.Combine(_strFolder, "Empty.xmp"));
-			Assert.Equal(5, bomReadBack.GetPositions().Length);
+			Assert.Equal(9, bomReadBack.GetPositions().Length);
+			CandidateMove[] arrboMoves = new CandidateMoveManager(Path.Combine(_strFolder, "Empty.xmc")).GetCandidateMoves(FEN_D4D5);
+			Assert.Equal(new[] { "c4", "Nf3" }, Array.ConvertAll(arrboMoves, m => m.SANMove));
+			Assert.Equal(2, arrboMoves[1].Order);
+			Assert.Equal(enmColor.Black, bomReadBack.GetPosition(arrboMoves[1].AfterMoveFENnotation).ColorToMove);
 			foreach (Position boPosition in _bomPositionManager.GetPositions())
 			{
 				Position boImported = bomReadBack.GetPosition(boPosition.FENnotation);

@@ -1220,7 +1220,7 @@ namespace ChessPositionTrainer.Forms
 			if (_udtImportMode == enmImportMode.CopyMoves)
 			{
 				strMessage = string.Format(GetLocalization("Import.ReportImportStarted"), time.ToShortTimeString(), DateTime.Now.ToShortTimeString() + Environment.NewLine);
-				strMessage += string.Format(GetLocalization("Import.ReportImportMoves"), TypConvert.ConvertToString(_nMovesOverall - _nErrors), _nMovesCopied.ToString(), _nErrors.ToString());
+				strMessage += string.Format(GetLocalization("Import.ReportImportMoves"), _nMovesOverall.ToString(), _nMovesCopied.ToString(), _nErrors.ToString());
 				if (_nErrors > 0)
 				{
 					// When errors occurred, the error log is placed on the clipboard so the

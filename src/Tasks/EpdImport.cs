@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
+using Cafechess.Parsers;
+using Cafechess.Validation;
 using ChessPositionTrainer.Utilities;
 
 namespace ChessPositionTrainer.Tasks
@@ -12,7 +14,9 @@ namespace ChessPositionTrainer.Tasks
 	/// not yet there is added with Ini.ImportAddNewPosition; "ce" goes into the computer
 	/// evaluation with ImportUpdateComputerAssessment (read from the side to move or from White's
 	/// side, Ini.ImportPointOfView), "c1" into the assessment with ImportUpdateNotatorAssessment.
-	/// A new position takes all of them; "c0" fills an empty comment.
+	/// A new position takes all of them; "c0" fills an empty comment. The moves of "bm" and "pm"
+	/// become candidate moves as Ini.ImportAddNewMoves chooses them. A line whose board field is
+	/// no FEN placement is passed over.
 	/// </summary>
 	public class EpdImport : BaseTask
 	{
@@ -29,6 +33,10 @@ namespace ChessPositionTrainer.Tasks
 		protected override void Run()
 		{
 			Dictionary<string, Position> dicPositions = GetPositionsByFEN();
+			StandardValidation coBitBoard = new StandardValidation();
+			FenNotation coFen = new FenNotation();
+			coFen.AddEvents(coBitBoard);
+			coBitBoard.FenFormat = "{0} {1} {2} {3}";
 			try
 			{
 				foreach (string strLine in File.ReadAllLines(_strFile))
@@ -43,6 +51,14 @@ namespace ChessPositionTrainer.Tasks
 						continue;
 					}
 					string strFEN = string.Join(" ", arrFields, 0, 4);
+					try
+					{
+						coFen.Parse(strFEN);
+					}
+					catch (FormatException)
+					{
+						continue;
+					}
 					Dictionary<string, string> dicOperations = new Dictionary<string, string>();
 					if (arrFields.Length == 5)
 					{
@@ -90,6 +106,7 @@ namespace ChessPositionTrainer.Tasks
 						boPosition.Comment = strValue;
 					}
 					_bomPositionManager.SavePosition(boPosition, false);
+					AddMoves(coFen, coBitBoard, strFEN, dicOperations, dicPositions);
 					Progress();
 				}
 			}
@@ -97,6 +114,63 @@ namespace ChessPositionTrainer.Tasks
 			{
 				// What was read before a stop is kept.
 				_bomPositionManager.Commit();
+				_bomCandidateMoveManager.Commit();
+			}
+		}
+
+		/// <summary>
+		/// Adds the moves of "bm" and then "pm" (all, the first one, those of "bm" or none) that
+		/// the rules allow and the position doesn't have yet as its candidate moves, each with the
+		/// position after it, as a move entered on the board (AfterMove, SaveNewPosition).
+		/// </summary>
+		private void AddMoves(FenNotation coFen, StandardValidation coBitBoard, string strFEN, Dictionary<string, string> dicOperations, Dictionary<string, Position> dicPositions)
+		{
+			if (_boIni.ImportAddNewMoves == enmImportMoves.None)
+			{
+				return;
+			}
+			List<string> arrMoves = new List<string>();
+			string strValue;
+			if (dicOperations.TryGetValue("bm", out strValue))
+			{
+				arrMoves.AddRange(strValue.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+			}
+			if (_boIni.ImportAddNewMoves != enmImportMoves.BestMove && dicOperations.TryGetValue("pm", out strValue))
+			{
+				arrMoves.AddRange(strValue.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+			}
+			if (_boIni.ImportAddNewMoves == enmImportMoves.OnlyFirstMove && arrMoves.Count > 1)
+			{
+				arrMoves.RemoveRange(1, arrMoves.Count - 1);
+			}
+			foreach (string strSAN in arrMoves)
+			{
+				coFen.Parse(strFEN);
+				CandidateMove[] arrboMoves = _bomCandidateMoveManager.GetCandidateMoves(strFEN);
+				if (!coBitBoard.Move(strSAN) || (arrboMoves != null && Array.Exists(arrboMoves, delegate(CandidateMove boMove) { return boMove.SANMove == strSAN || boMove.AfterMoveFENnotation == coBitBoard.FenNotation; })))
+				{
+					continue;
+				}
+				CandidateMove boCandidateMove = _bomCandidateMoveManager.NewCandidateMove();
+				boCandidateMove.SANMove = strSAN;
+				boCandidateMove.CurrentFENnotation = strFEN;
+				boCandidateMove.Order = (arrboMoves == null ? 0 : arrboMoves.Length) + 1;
+				boCandidateMove.AfterMoveFENnotation = coBitBoard.FenNotation;
+				_bomCandidateMoveManager.SaveCandidateMove(boCandidateMove, false);
+				if (!dicPositions.ContainsKey(boCandidateMove.AfterMoveFENnotation))
+				{
+					Position boPosition = _bomPositionManager.NewPosition();
+					boPosition.ColorToMove = coBitBoard.SideToMove ? enmColor.White : enmColor.Black;
+					boPosition.FENnotation = boCandidateMove.AfterMoveFENnotation;
+					boPosition.Lable = string.Empty;
+					boPosition.ForTraining = true;
+					boPosition.ToDo = enmPositionToDo.Nothing;
+					boPosition.TraingLastDate = DateTime.MinValue;
+					boPosition.TrainingScore = 0;
+					boPosition.TrainingResults = "0000000000";
+					_bomPositionManager.SavePosition(boPosition, false);
+					dicPositions.Add(boPosition.FENnotation, boPosition);
+				}
 			}
 		}
 	}
