@@ -535,8 +535,7 @@ namespace ChessPositionTrainer
 		/// </summary>
 		public void DgtEletronicBoardEnable()
 		{
-			// A board object is created only once. The setting has to be on and no board may exist
-			// yet.
+			// A board object is created when the setting is on and no board is attached.
 			if (this._boIni.DgtSupport == true && this._coDgtElectronicBoard == null)
 			{
 				// Add the DGT board event handling
@@ -564,10 +563,11 @@ namespace ChessPositionTrainer
 		/// </summary>
 		public void DgtEletronicBoardDisable()
 		{
-			if (this._boIni.DgtSupport == true && this._coDgtElectronicBoard != null)
+			if (this._coDgtElectronicBoard != null)
 			{
-				// Remove the DGT board event handling
+				// Remove the DGT board event handling; DgtEletronicBoardEnable attaches a new board
 				this._coDgtElectronicBoard.RemoveEvents(this);
+				this._coDgtElectronicBoard = null;
 			}
 		}
 

@@ -353,14 +353,31 @@ namespace ChessPositionTrainer.Tests
 		}
 
 		[Fact]
-		public void AMoveOnTheDgtBoardLandsOnTheMainBoardAsACandidateMove()
+		public void MovesOnTheDgtBoardLandInTurnAsCandidateMovesNotWhenSwitchedOffAndAgainAfterTraining()
 		{
-			NewRepertoire(null);
+			const string FEN_AFTER_A6 = "r1bqkbnr/1ppp1ppp/p1n5/1B2p3/4P3/5N2/PPPP1PPP/RNBQK2R w KQkq -";
+			NewRepertoire(delegate(Form frmDialog) { frmDialog.Close(); });
 			_coWindow.Click("mnDgtSupport");
-			_coWindow.Get<DgtElectronicBoardCpt.DgtElectronicBoard>("_coDgtElectronicBoard").PlayMove("NG1-F3");
-			_coWindow.Pump(300);
+			DgtElectronicBoardCpt.DgtElectronicBoard coBoard = _coWindow.Get<DgtElectronicBoardCpt.DgtElectronicBoard>("_coDgtElectronicBoard");
+			foreach (string strMove in new string[] { "NG1-F3", "NB8-C6", "BF1-B5", "PA7-A6" })
+			{
+				coBoard.PlayMove(strMove);
+				_coWindow.Pump(300);
+			}
 			Assert.Equal("Nf3", MovesIn(PathOf("Italian.xmc"), FEN_AFTER_E5));
-			Assert.Equal("rnbqkbnr/pppp1ppp/8/4p3/4P3/5N2/PPPP1PPP/RNBQKB1R b KQkq -", Board.ChessBoardGui.FenNotation);
+			Assert.Equal(FEN_AFTER_A6, Board.ChessBoardGui.FenNotation);
+
+			// Switched off, Bc4 is ignored; switched on, after a training session, Ba4 lands.
+			_coWindow.Click("mnDgtSupport");
+			coBoard.PlayMove("BB5-C4");
+			_coWindow.Click("mnDgtSupport");
+			_coWindow.Click("menuMainTrainingStart");
+			_coWindow.Pump(1000);
+			OpenForm<Training.WindowsForms.TrainingCenter>().Close();
+			_coWindow.Pump(500);
+			_coWindow.Get<DgtElectronicBoardCpt.DgtElectronicBoard>("_coDgtElectronicBoard").PlayMove("BB5-A4");
+			_coWindow.Pump(300);
+			Assert.Equal("Ba4", MovesIn(PathOf("Italian.xmc"), FEN_AFTER_A6));
 		}
 
 		[Fact]

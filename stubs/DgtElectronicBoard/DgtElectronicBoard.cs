@@ -49,7 +49,6 @@ namespace DgtElectronicBoardCpt
 					objEvents.BlackMoveInput(data);
 				}
 			}
-			_bWhiteToMove = !_bWhiteToMove;
 		}
 	}
 }

@@ -103,6 +103,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
 			this._ctlMoveList.Dock = DockStyle.Fill;
 			this.lblPositionLabel = NewLabel("lblPositionLabel", DockStyle.Top);
 			this.lblStatistic = NewLabel("lblStatistic", DockStyle.Top);
+			this.lblStatistic.Height = 40;
 			this.lblTimer = NewLabel("lblTimer", DockStyle.Top);
 			this.txtComment = new TextBox();
 			this.txtComment.Name = "txtComment";
@@ -319,7 +320,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
 
 		private void PlaySound(SoundEffects udtSound)
 		{
-			Sound.SoundEngine.PlayGameEventSound(udtSound, _rBassRecording, _boIni.NoBoardSounds);
+			Sound.SoundEngine.PlayGameEventSound(udtSound, _rBassRecording, _boIni.NoTrainingSounds);
 		}
 
 		#endregion
