@@ -676,6 +676,7 @@ namespace ChessPositionTrainer
 								strProgramVersionBetaNote = txtReader.ReadString();
 						}
 					}
+					txtReader.Close();
 
 					//compare with the installed version
 					if (strProgramVersion != ChessPositionTrainer.components.Consts.APPLICATION_RELEASE_VERSION)
@@ -738,6 +739,7 @@ namespace ChessPositionTrainer
 					//set imagelist to cancel image
 					this._stateInternetConnectivity = ChessPositionTrainer.Utilities.enmState.Cancel;
 				}
+				res.Close();
 			}
 			catch
 			{
