@@ -2,14 +2,17 @@ using System;
 using ChessPositionTrainer.BusinessObjects;
 using ChessPositionTrainer.Utilities;
 using FirebirdSql.Data.FirebirdClient;
+using ChessPositionTrainer.ObjectModel;
+using ChessPositionTrainer.ObjectModel.BusinessObjects;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird
 {
     /// <summary>
     /// Holds one repertoire's settings and scores as plain properties; it has no database access of
-    /// its own.
+    /// its own. As an item of Application.Repertoires it carries its move list and its board,
+    /// and tells its listeners when it is shown, selected or retitled.
     /// </summary>
-    public class Repertoire
+    public class Repertoire : ItemBase
     {
         #region Datafields
         private Guid coRepertoireGUID;
@@ -38,6 +41,8 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
         /// nothing here keeps them consistent with each other.
         /// </summary>
         private int coAllPositionTrainingScores;
+        private MoveList coMoveList;
+        private IChessBoard coChessBoard;
         # endregion
 
         # region Properties
@@ -57,7 +62,7 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
         public string Title
         {
             get { return coTitle; }
-            set { coTitle = value; }
+            set { coTitle = value; Change("Title"); }
         }
         public enmRepertoireType RepertoireType
         {
@@ -129,13 +134,23 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
             get { return this.coCreateDate; }
             set { this.coCreateDate = value; }
         }
+        public MoveList MoveList
+        {
+            get { return coMoveList; }
+        }
+        public IChessBoard ChessBoard
+        {
+            get { return coChessBoard; }
+            set { coChessBoard = value; }
+        }
         #endregion
 
         /// <summary>
         /// Konstruktor
         /// </summary>
-        public Repertoire()
+        public Repertoire() : base(null)
         {
+            coMoveList = new MoveList(this);
 
         }
     }

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 
 namespace ChessPositionTrainer.BusinessObjects.Firebird
 {
+    using RepertoirePosition = ChessPositionTrainer.ObjectModel.BusinessObjects.RepertoirePosition;
+
     /// <summary>
     /// Reads and writes repertoire positions in two stores: the REPERTOIREPOSITION table in
     /// Firebird, and the position and candidate-move XML files read through DataSets. The XML-based
@@ -417,7 +419,7 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 
         public RepertoirePosition NewRepertoirePosition(String FEN,Guid gidRepertoire, enmColor udtColorToMove)
         {
-            RepertoirePosition boRepertoirePosition = new RepertoirePosition();
+            RepertoirePosition boRepertoirePosition = new RepertoirePosition(null);
             // The new key comes from TypConvert.NewCombGuid rather than Guid.NewGuid.
             boRepertoirePosition.RepertoirePositionGUID = ChessPositionTrainer.Utilities.TypConvert.NewCombGuid();
             boRepertoirePosition.RepertoireGUID = gidRepertoire;
@@ -811,7 +813,7 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 
         private RepertoirePosition ConvertDataRowToRepertoirePosition(DataRow dtRow)
         {
-            RepertoirePosition boRepertoirePosition = new RepertoirePosition();
+            RepertoirePosition boRepertoirePosition = new RepertoirePosition(null);
             boRepertoirePosition.isNew = false;
             boRepertoirePosition.RepertoirePositionGUID = TypConvert.ConvertToGuid(dtRow["RepertoirePositionGUID"]);
             boRepertoirePosition.RepertoireGUID = TypConvert.ConvertToGuid(dtRow["RepertoireGUID"]);

@@ -3,6 +3,8 @@ using System.Data;
 using ChessPositionTrainer.Utilities;
 using FirebirdSql.Data.FirebirdClient;
 
+using ChessPositionTrainer.BusinessObjects.Firebird;
+
 namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 {
 	/// <summary>
@@ -59,7 +61,7 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 		public static RepertoireMove NewRepertoireMove(Guid gidRepertoireGUID, Guid gidRepertoirePositionBeforeGUID,
 			Guid gidRepertoirePositionAfterGUID, string SAN, int nRank, bool bBestMove)
 		{
-			RepertoireMove boRepertoireMove = new RepertoireMove(null);
+			RepertoireMove boRepertoireMove = new RepertoireMove();
 			// A comb GUID is generated here, so callers never supply the key of a new move.
 			boRepertoireMove.RepertoireMoveGUID = TypConvert.NewCombGuid();
 			boRepertoireMove.RepertoireGUID = gidRepertoireGUID;
@@ -128,7 +130,7 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 		/// </summary>
 		private static RepertoireMove ConvertDataRowToRepertoireMove(DataRow dtRow)
 		{
-			RepertoireMove boRepertoireMove = new RepertoireMove(null);
+			RepertoireMove boRepertoireMove = new RepertoireMove();
   
 			boRepertoireMove.isNew = false;
 			boRepertoireMove.RepertoireMoveGUID = TypConvert.ConvertToGuid(dtRow["REPERTOIREMOVEGUID"]);

@@ -1,3 +1,5 @@
+using ChessPositionTrainer.BusinessObjects.Firebird;
+
 namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 {
 	/// <summary>

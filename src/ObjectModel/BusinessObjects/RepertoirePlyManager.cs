@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 
+using ChessPositionTrainer.BusinessObjects.Firebird;
+
 namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 {
 	/// <summary>

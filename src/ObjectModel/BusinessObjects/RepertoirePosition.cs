@@ -48,6 +48,18 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 			}
 		}
 
+		public Guid RepertoireGUID
+		{
+			get
+			{
+				return coRepertoireGUID;
+			}
+			set
+			{
+				coRepertoireGUID = value;
+			}
+		}
+
 		/// <summary>
 		/// Only callers set this flag; nothing in this class changes it.
 		/// </summary>

@@ -18,6 +18,9 @@ using Cafechess.Validation;
 
 namespace ChessPositionTrainer.Forms.PGN.Firebird
 {
+    using RepertoireMoveManager = ChessPositionTrainer.ObjectModel.BusinessObjects.RepertoireMoveManager;
+    using RepertoirePosition = ChessPositionTrainer.ObjectModel.BusinessObjects.RepertoirePosition;
+
 	/// <summary>
 	/// Import dialog. A PGN parser on a worker thread calls back into this form, which replays each
 	/// move on a board and collects positions in hashtables keyed by FEN. A second worker thread
@@ -80,7 +83,6 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
         private FenNotation coFen = new FenNotation();
         private StandardValidation coBitBoard = new StandardValidation();
         private RepertoirePositionManager bomPositionManager = new RepertoirePositionManager();
-        private RepertoireMoveManager bomRepertoireMoveManager = new RepertoireMoveManager();
         private bool[] _bCheckRepertoire = null;
         private string _strImportErrorLog = String.Empty;
         private string _strPlayerWhite = String.Empty;
@@ -1439,7 +1441,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                     // A Black move leads to a position with White to move, whose ID was set in the
                     // first phase.
                     impPosTemp = (ImportPosition)this._whitePositions[impMoveTemp.FenAfter];
-                    repTempMove = this.bomRepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
+                    repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
                         impPosTemp.PositionId, impMoveTemp.San, 0, true);
                     repTempMove.Ply = impMoveTemp.Ply;
                     repTempMove.Comment = impMoveTemp.Comment;
@@ -1466,7 +1468,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                 {
                     impMoveTemp = tempPos.GetMove(i);
                     impPosTemp = (ImportPosition)this._whitePositions[impMoveTemp.FenAfter];
-                    repTempMove = this.bomRepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
+                    repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
                         impPosTemp.PositionId, impMoveTemp.San, 0, true);
                     repTempMove.Ply = impMoveTemp.Ply;
                     repTempMove.Comment = impMoveTemp.Comment;
@@ -1476,11 +1478,11 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                     if (tempPos.NewPosition || impPosTemp.NewPosition)
                     {
                         //position new, no check necessary
-                        this.bomRepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
+                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
                     }
                     else
                     {
-                        this.bomRepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
+                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
                     }
                 }//for
             }//foreach
@@ -1505,7 +1507,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                     // A White move leads to a position with Black to move, whose ID was set in the
                     // Black phase.
                     impPosTemp = (ImportPosition)this._blackPositions[impMoveTemp.FenAfter];
-                    repTempMove = this.bomRepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
+                    repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
                         impPosTemp.PositionId, impMoveTemp.San, 0, true);
                     repTempMove.Ply = impMoveTemp.Ply;
                     repTempMove.Comment = impMoveTemp.Comment;
@@ -1513,11 +1515,11 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                     if (tempPos.NewPosition || impPosTemp.NewPosition)
                     {
                         //position new, no check necessary
-                        this.bomRepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
+                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
                     }
                     else
                     {
-                        this.bomRepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
+                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
                     }
                     this._insertCounter++;
                 }

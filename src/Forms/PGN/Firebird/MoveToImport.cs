@@ -10,12 +10,12 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
     internal class MoveToImport
     {
         private BusinessObjects.Firebird.RepertoirePositionManager _positionManager = new BusinessObjects.Firebird.RepertoirePositionManager();
-        private BusinessObjects.Firebird.RepertoireMoveManager _moveManager = new BusinessObjects.Firebird.RepertoireMoveManager();
+        private ObjectModel.BusinessObjects.RepertoireMoveManager _moveManager = new ObjectModel.BusinessObjects.RepertoireMoveManager();
         private Boolean _isNew;
 
         private BusinessObjects.Firebird.RepertoireMove _boRepertoireMove = null;
-        private BusinessObjects.Firebird.RepertoirePosition _boRepertoirePositionBeforeMove = null;
-        private BusinessObjects.Firebird.RepertoirePosition _boRepertoirePositionAfterMove = null;
+        private ObjectModel.BusinessObjects.RepertoirePosition _boRepertoirePositionBeforeMove = null;
+        private ObjectModel.BusinessObjects.RepertoirePosition _boRepertoirePositionAfterMove = null;
         private enmGameParsingStatus _gameParsingStatus;
         /// <summary>
         /// Both flags start true, so a new instance is treated as needing both position and move
@@ -27,8 +27,8 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
         internal MoveToImport()
         {
             _boRepertoireMove = new BusinessObjects.Firebird.RepertoireMove();
-            _boRepertoirePositionBeforeMove = new BusinessObjects.Firebird.RepertoirePosition();
-            _boRepertoirePositionAfterMove = new BusinessObjects.Firebird.RepertoirePosition();
+            _boRepertoirePositionBeforeMove = new ObjectModel.BusinessObjects.RepertoirePosition(null);
+            _boRepertoirePositionAfterMove = new ObjectModel.BusinessObjects.RepertoirePosition(null);
             _isNew = true;
             _gameParsingStatus = enmGameParsingStatus.NoGame;
         }
@@ -69,7 +69,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
             }
         }
 
-        internal BusinessObjects.Firebird.RepertoirePosition RepertoirePositionBeforeMove
+        internal ObjectModel.BusinessObjects.RepertoirePosition RepertoirePositionBeforeMove
         {
             get
             {
@@ -81,7 +81,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
             }
         }
 
-        internal BusinessObjects.Firebird.RepertoirePosition RepertoirePositionAfterMove
+        internal ObjectModel.BusinessObjects.RepertoirePosition RepertoirePositionAfterMove
         {
             get
             {
