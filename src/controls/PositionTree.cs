@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ChessPositionTrainer.Utilities;
 using ChessPositionTrainer.ObjectModel.BusinessObjects;
 using ChessPositionTrainer.ObjectModel;
-using ChessPositionTrainer.gui;
 
 namespace ChessPositionTrainer.controls
 {
