@@ -11,6 +11,9 @@ using Application = ChessPositionTrainer.ObjectModel.Application;
 
 namespace ChessPositionTrainer.controls
 {
+	using Repertoire = ChessPositionTrainer.BusinessObjects.Firebird.Repertoire;
+	using Move = ChessPositionTrainer.ObjectModel.BusinessObjects.Move;
+
 	/// <summary>
 	/// Board control for one repertoire; it follows the repertoire's move list and asks which piece
 	/// a promoting pawn becomes.
@@ -156,7 +159,7 @@ namespace ChessPositionTrainer.controls
 		public void Promotion(bool color, string square, ref Pieces piece) 
 		{
 			PawnPromotion moveDlg=new PawnPromotion();
-            moveDlg.Init(Application.Options.ColorPopupWindowsBackground);
+            moveDlg.Init(Application.Options.PopupWindowsBackgroundColor);
 			// Disable the Chessboard interaction
 			this.Enabled = false;
 			// Show the pawn promotion form

@@ -12,6 +12,8 @@ using GlacialComponents.Controls;
 
 namespace ChessPositionTrainer.controls
 {
+	using Repertoire = ChessPositionTrainer.BusinessObjects.Firebird.Repertoire;
+
 	/// <summary>
 	/// Summary description for RepertoireListView.
 	/// </summary>
@@ -242,7 +244,7 @@ namespace ChessPositionTrainer.controls
                 this.SubItems.Add(String.Empty);
 
 				// Add color symbol.
-                this.SubItems[1].ImageIndex = (int)itemRepertoire.Color == (int)(Color_Enum.Color_White) ? 0 : 1;
+                this.SubItems[1].ImageIndex = (int)itemRepertoire.Color == (int)(enmColor.White) ? 0 : 1;
 
                 // Add comment.
                 this.SubItems[2].Text = itemRepertoire.Comment;
