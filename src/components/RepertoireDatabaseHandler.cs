@@ -9,6 +9,9 @@ using ChessPositionTrainer.controls;
 
 namespace ChessPositionTrainer.components
 {
+	using Repertoire = ChessPositionTrainer.BusinessObjects.Firebird.Repertoire;
+	using RepertoireManager = ChessPositionTrainer.BusinessObjects.Firebird.RepertoireManager;
+
 	/// <summary>
 	/// Listens to the application's New and Open events; one instance must exist before either
 	/// event is raised, because the handlers are bound only in the constructor.
@@ -35,7 +38,7 @@ namespace ChessPositionTrainer.components
 				// RepertoireManager reads from the current database.
 				Application.RepertoireDatabase = repertoireDatabase;
 				Repertoire[] repertoires;
-				repertoires = RepertoireManager.GetAllRepertoires();
+				repertoires = new RepertoireManager().GetAllRepertoires();
 				if (repertoires != null)
 				{
 					for (int i = 0; i < repertoires.Length; i++)
