@@ -12,6 +12,12 @@ using Application = ChessPositionTrainer.ObjectModel.Application;
 
 namespace ChessPositionTrainer.controls
 {
+	using Repertoire = ChessPositionTrainer.BusinessObjects.Firebird.Repertoire;
+	using RepertoireMove = ChessPositionTrainer.BusinessObjects.Firebird.RepertoireMove;
+	using RepertoirePositionManager = ChessPositionTrainer.BusinessObjects.Firebird.RepertoirePositionManager;
+	using CandidateMove = ChessPositionTrainer.BusinessObjects.Firebird.CandidateMove;
+	using CandidateMoveManager = ChessPositionTrainer.BusinessObjects.Firebird.CandidateMoveManager;
+	using Move = ChessPositionTrainer.ObjectModel.BusinessObjects.Move;
 
 	/// <summary>
 	/// Lists the candidate moves of the shown position in seven columns: best-move marker, move,
@@ -190,7 +196,7 @@ namespace ChessPositionTrainer.controls
                     // position is looked up by its FEN.
                     if (repertoire.MoveList.GetNumberOfHalfMoves() == 0)
                     {
-                        repertoirePosition = RepertoirePositionManager.GetRepertoirePositionForFen(repertoire.RepertoireGUID, Consts.FEN_START_POSITION);
+                        repertoirePosition = new RepertoirePositionManager().GetRepertoirePosition(repertoire.RepertoireGUID, Consts.FEN_START_POSITION);
                     }
                     else
                     {
@@ -342,7 +348,7 @@ namespace ChessPositionTrainer.controls
                         pgn.RepertoireGUID = repertoireMoveItem.CandidateMove.RepertoireGUID;
                         pgn.Ply = repertoireMoveItem.CandidateMove.Ply;
                         pgn.IsDirty = false;
-                        RepertoirePosition pos = RepertoirePositionManager.GetRepertoirePosition(repertoireMoveItem.CandidateMove.RepertoirePositionGUID);
+                        RepertoirePosition pos = new RepertoirePositionManager().GetRepertoirePosition(repertoireMoveItem.CandidateMove.RepertoirePositionGUID);
                         RepertoireMove rm = RepertoireMoveManager.GetRepertoireMove(repertoireMoveItem.CandidateMove.RepertoireMoveGUID);
                        
                         // Builds the ply from database lookups so the clicked move can be appended

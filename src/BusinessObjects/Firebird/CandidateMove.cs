@@ -68,5 +68,39 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 			set{ Data["BESTMOVE"] = Convert.ToInt16(value);}
 			get{ return TypConvert.ConvertToBool(Data["BESTMOVE"]);}
 		}
+
+		// The members below read a REPERTOIREMOVE row joined with the position the move leads to
+		// and its repertoire (CandidateMoveManager.GetCandidateMovesForPositionId).
+		public Guid RepertoireMoveGUID
+		{
+			get{ return TypConvert.ConvertToGuid(Data["REPERTOIREMOVEGUID"]);}
+		}
+		public Guid RepertoirePositionGUID
+		{
+			get{ return TypConvert.ConvertToGuid(Data["REPERTOIREPOSITIONAFTERGUID"]);}
+		}
+		public int Ply
+		{
+			get{ return TypConvert.ConvertToInt(Data["PLY"]);}
+		}
+		public int TrainingScore
+		{
+			get{ return TypConvert.ConvertToInt(Data["TRAININGSCORE"]);}
+		}
+		public string PositionEvaluation
+		{
+			get{ return TypConvert.ConvertToString(Data["POSITIONEVALUATION"]).Trim();}
+		}
+		/// <summary>
+		/// double.MinValue when the position has no computer evaluation.
+		/// </summary>
+		public double ComputerEvaluation
+		{
+			get{ return TypConvert.ConvertToDouble(Data["COMPUTEREVALUATION"]);}
+		}
+		public string Title
+		{
+			get{ return TypConvert.ConvertToString(Data["TITLE"]);}
+		}
 	}
 }

@@ -544,6 +544,37 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 			}
 		}
 
+		/// <summary>
+		/// The repertoire moves that leave the given position, by rank, each with the training
+		/// score and evaluations of the position it leads to, the title of its repertoire and the
+		/// first ply it is played at. An empty array when the position has none.
+		/// </summary>
+		public static CandidateMove[] GetCandidateMovesForPositionId(Guid gidRepertoirePosition)
+		{
+			FbDataAdapter da = DatabaseHelper.GetDataUpdater("SELECT M.REPERTOIREMOVEGUID, M.REPERTOIREGUID, M.REPERTOIREPOSITIONAFTERGUID, M.SAN, M.COMMENT, " +
+				"M.MOVEEVALUATION, M.RANK, M.BESTMOVE, P.TRAININGSCORE, P.POSITIONEVALUATION, P.COMPUTEREVALUATION, R.TITLE, " +
+				"(SELECT MIN(Y.PLY) FROM REPERTOIREMOVEPLY Y WHERE Y.REPERTOIREMOVEGUID = M.REPERTOIREMOVEGUID) AS PLY " +
+				"FROM REPERTOIREMOVE M JOIN REPERTOIREPOSITION P ON P.REPERTOIREPOSITIONGUID = M.REPERTOIREPOSITIONAFTERGUID " +
+				"JOIN REPERTOIRE R ON R.REPERTOIREGUID = M.REPERTOIREGUID " +
+				"WHERE M.REPERTOIREPOSITIONBEFOREGUID = @REPERTOIREPOSITIONGUID ORDER BY M.RANK");
+			da.SelectCommand.CommandType = CommandType.Text;
+			da.SelectCommand.Parameters.Clear();
+			FbParameter param = new FbParameter("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
+			param.Value = gidRepertoirePosition;
+			da.SelectCommand.Parameters.Add(param);
+			DataTable dt = new DataTable();
+			da.Fill(dt);
+
+			CandidateMove[] bos = new CandidateMove[dt.Rows.Count];
+			for (int i = 0; i < dt.Rows.Count; i++)
+			{
+				bos[i] = new CandidateMove();
+				bos[i].Data = dt.Rows[i];
+				bos[i].isNew = false;
+			}
+			return bos;
+		}
+
 		//Get number of candidate moves for white and for black
 		public void GetCandidateMoveNumber(out int nNumberofWhiteMoves, out int nNumberofBlackMoves)
 		{
