@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Text;
 using FirebirdSql.Data.FirebirdClient;
 using ChessPositionTrainer.ObjectModel.BusinessObjects;
+using ChessPositionTrainer.BusinessObjects.Firebird;
 using ChessPositionTrainer.Forms.PGN.Firebird;
 using ChessPositionTrainer.Utilities;
 using ChessPositionTrainer.components;
@@ -305,8 +306,8 @@ namespace ChessPositionTrainer
 					// current one only.
 					_counter = 0;
 
-					new ObjectModel.BusinessObjects.RepertoireManager();
-					Repertoire boSubRepertoire;
+					BusinessObjects.Firebird.RepertoireManager bomRepertoireManager = new BusinessObjects.Firebird.RepertoireManager();
+					BusinessObjects.Firebird.Repertoire boSubRepertoire;
 					// This index into _arrboSubRepertoire and the manager lists equals the
 					// ListView index because InitializeListView fills them all in the same order.
 					Repertoire oboRepertoireInfo = (Repertoire)_arrboSubRepertoire[nRepertoire];
@@ -315,17 +316,17 @@ namespace ChessPositionTrainer
 					_gidRepertoire = oboRepertoireInfo.GUID;
 
 					// Add sub-repertoire descrier to database
-					if (!ObjectModel.BusinessObjects.RepertoireManager.CheckRepertoireExists(oboRepertoireInfo.GUID))
+					if (!bomRepertoireManager.CheckRepertoireExists(oboRepertoireInfo.GUID))
 					{
 						// Reached only when no record with this GUID exists, so a re-import reuses
 						// the existing descriptor.
-						boSubRepertoire = ObjectModel.BusinessObjects.RepertoireManager.NewRepertoire(oboRepertoireInfo.Name, Utilities.enmRepertoireType.Opening, oboRepertoireInfo.Color);
+						boSubRepertoire = bomRepertoireManager.NewRepertoire(oboRepertoireInfo.Name, Utilities.enmRepertoireType.Opening, oboRepertoireInfo.Color);
 						boSubRepertoire.RepertoireGUID = oboRepertoireInfo.GUID;
 						boSubRepertoire.Hide = false;
 						boSubRepertoire.ColorToStart = oboRepertoireInfo.ColorToStart;
 						boSubRepertoire.ActiveRepertoire = oboRepertoireInfo.Active;
 
-						ObjectModel.BusinessObjects.RepertoireManager.SaveRepertoire(boSubRepertoire);
+						bomRepertoireManager.SaveRepertoire(boSubRepertoire);
 						statusBar1.Text = "Sub-repertoire added: " + oboRepertoireInfo.Name;
 					}
 
@@ -532,6 +533,7 @@ namespace ChessPositionTrainer
 			FbCommand svCmdAddRepertoirePosition = null;
 			FbCommand svCmdCheckAndAddRepertoireMove = null;
 			FbCommand svCmdAddRepertoirePositionAndMove = null;
+			RepertoirePositionManager bomRepertoirePositionManager = new RepertoirePositionManager();
 
 			// First start database transaction
 			DatabaseHelper.BeginTransaction();
@@ -546,7 +548,7 @@ namespace ChessPositionTrainer
 			// otherwise: command and data reader must be closed
 			svCmdAddRepertoirePosition = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITION");
 			svCmdAddRepertoirePosition.CommandType = CommandType.StoredProcedure;
-			svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
+			svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid).Value = _gidRepertoire;
 			svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
 			svCmdAddRepertoirePosition.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
 			svCmdAddRepertoirePosition.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
@@ -615,11 +617,11 @@ namespace ChessPositionTrainer
 			{
 				// First insert position and check if exists else correct position position and move 
 				// so then the parameter values for stored procedure are the correct position guids
-				oboRepertoirePosition = RepertoirePositionManager.NewRepertoirePosition(whitePosition.Fen, enmColor.White);
+				oboRepertoirePosition = bomRepertoirePositionManager.NewRepertoirePosition(whitePosition.Fen, _gidRepertoire, enmColor.White);
 
 				gidLastPositionId = whitePosition.PositionId;
 
-				whitePosition.PositionId = RepertoirePositionManager.CheckAndAddRepertoirePosition(_gidRepertoire, oboRepertoirePosition, svCmdAddRepertoirePosition);
+				whitePosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePosition(oboRepertoirePosition, svCmdAddRepertoirePosition);
 				// NewPosition is true when the returned id differs from the one held before the
 				// call. The move steps below use it to choose the third argument of
 				// CheckAndAddRepertoireMove.
@@ -638,7 +640,7 @@ namespace ChessPositionTrainer
 			{
 				if (_stateInsertingIntoDatabase == Utilities.enmState.Active)
 				{
-					oboRepertoirePosition = RepertoirePositionManager.NewRepertoirePosition(blackPosition.Fen, enmColor.Black);
+					oboRepertoirePosition = bomRepertoirePositionManager.NewRepertoirePosition(blackPosition.Fen, _gidRepertoire, enmColor.Black);
 					oboRepertoirePosition.Comment = blackPosition.Comment;
 					oboRepertoirePosition.PositionEvaluation = blackPosition.Evaluation;
 
@@ -661,11 +663,11 @@ namespace ChessPositionTrainer
 						oboRepertoireMove.Comment = oboMove.Comment;
 						oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
 
-						blackPosition.PositionId = RepertoirePositionManager.CheckAndAddRepertoirePositionAndMove(_gidRepertoire, oboRepertoirePosition, oboRepertoireMove, svCmdAddRepertoirePositionAndMove);
+						blackPosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePositionAndMove(oboRepertoirePosition, oboRepertoireMove, svCmdAddRepertoirePositionAndMove);
 					}
 					else
 					{
-						blackPosition.PositionId = RepertoirePositionManager.CheckAndAddRepertoirePosition(_gidRepertoire, oboRepertoirePosition, svCmdAddRepertoirePosition);
+						blackPosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePosition(oboRepertoirePosition, svCmdAddRepertoirePosition);
 					}
 					blackPosition.NewPosition = (blackPosition.PositionId != gidLastPositionId);
 
