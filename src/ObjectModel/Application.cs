@@ -22,7 +22,7 @@ namespace ChessPositionTrainer.ObjectModel
 		public static event EventHandler OnNew;
 		public static event FileEventHandler OnOpenFile;
 		/// <summary>
-		/// Raised by ShowStatus; the window that shows the status text listens to it.
+		/// Raised by ShowStatus with the text to show.
 		/// </summary>
 		public static event StatusHandler OnStatus;
 		#endregion

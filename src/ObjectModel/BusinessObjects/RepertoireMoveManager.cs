@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using ChessPositionTrainer.Utilities;
 using FirebirdSql.Data.FirebirdClient;
-
 using ChessPositionTrainer.BusinessObjects.Firebird;
 
 namespace ChessPositionTrainer.ObjectModel.BusinessObjects

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
-
 using ChessPositionTrainer.BusinessObjects.Firebird;
 
 namespace ChessPositionTrainer.ObjectModel.BusinessObjects
