@@ -861,7 +861,7 @@ namespace ChessPositionTrainer
 
         /// <summary>
         /// Resets the current position's training data: score 0, last date DateTime.MinValue, and
-        /// ten zero result flags. It then calls the manager to reset all training scores.
+        /// ten zero result flags.
         /// </summary>
         private void menuMainPositionResetTrainingScore_Activate(object sender, System.EventArgs e)
         {
@@ -878,8 +878,6 @@ namespace ChessPositionTrainer
                         boPosition.TrainingResults = "0000000000";
 
                         ((PositionManager)this._arrbomPositionManager[_nActiveRepertoireIndex]).SavePosition(boPosition, true);
-
-                        ((PositionManager)this._arrbomPositionManager[_nActiveRepertoireIndex]).ResetAllTrainingScores(true);
 
                         this.UpdatePositionUI();
                     }

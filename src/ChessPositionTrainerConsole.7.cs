@@ -517,6 +517,9 @@ namespace ChessPositionTrainer
             _bRepertoireLoaded = false;
             _nActiveRepertoireIndex = -1;
 
+            //Form Title
+            this.Text = _strWindowTitle;
+
             //clear repertoire management
             _arrboSubRepertoire.Clear();
             _arrbomSubRepertoireManager.Clear();

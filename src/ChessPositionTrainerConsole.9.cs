@@ -672,7 +672,7 @@ namespace ChessPositionTrainer
 
 					if (objEditPosition.ShowDialog() == DialogResult.OK)
 					{
-						EditPosition(true, Consts.FEN_START_POSITION, objEditPosition.FEN);
+						EditPosition(false, _objChessboard.ChessBoardGui.FenNotation, objEditPosition.FEN);
 					}
 
 					_bSurpressDgtMoveEvent	= false;

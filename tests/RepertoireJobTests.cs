@@ -104,10 +104,11 @@ namespace ChessPositionTrainer.Tests
 		}
 
 		/// <summary>
-		/// Plays moves on the board (SAN), as the user drags them.
+		/// Plays moves on the board (SAN), as the user drags them: the board takes the focus.
 		/// </summary>
 		private void Play(params string[] arrstrMoves)
 		{
+			_coWindow.Get<ChessBoardII>("_objChessboard").Select();
 			foreach (string strMove in arrstrMoves)
 			{
 				Assert.True(Board.Validation.Move(strMove), strMove);
@@ -182,6 +183,7 @@ namespace ChessPositionTrainer.Tests
 		public void ClosingARepertoireTakesItsTabsAwayAndDeletingItRemovesItsFiles()
 		{
 			NewRepertoire("Italian");
+			Play("e4");
 			_coWindow.Click("menuMainRepertoireClose");
 			Assert.Empty(_coWindow.Get<TD.SandDock.DocumentContainer>("docMain").Documents);
 			Assert.True(File.Exists(InFolder("Italian.xmc")));
@@ -191,6 +193,7 @@ namespace ChessPositionTrainer.Tests
 			_coWindow.Answer = "Yes";
 			_coWindow.Click("menuMainRepertoireDelete");
 			Assert.Empty(Directory.GetFiles(_strFolder));
+			Assert.Equal(Consts.APPLICATION_TITLE, _coWindow.Form.Text);
 		}
 
 		[Fact]
@@ -229,14 +232,17 @@ namespace ChessPositionTrainer.Tests
 			Assert.Equal(FEN_AFTER_E4, Board.FenNotation);
 			Assert.True(SubRepertoiresIn("Mine.xmr")[0].Active);
 
-			// Closed: the tab goes, the sub-repertoire stays in the repertoire, hidden.
+			// Closed after a move on its board: the tab goes, the one left shows its board, the
+			// sub-repertoire stays in the repertoire, hidden.
+			Play("e5");
 			_coWindow.Click("menuMainSubRepertoireClose");
 			Assert.Equal("Spanish", Assert.Single(docMain.Documents).Text);
+			Assert.True(_coWindow.Get<ChessBoardII>("_objChessboard").Visible);
 			Assert.True(Array.Find(SubRepertoiresIn("Mine.xmr"), r => r.Name == "Italian").Hide);
 			// Picked in the sub-repertoire list, it is shown again.
 			ClickCell(List("lvSubRepertoires"), 0, 0, MouseButtons.Left);
 			Assert.Equal(2, docMain.Documents.Length);
-			Assert.Equal(FEN_AFTER_E4, Board.FenNotation);
+			Assert.Equal(FEN_AFTER_E4_E5, Board.FenNotation);
 
 			// Renamed through its info dialog: files and tab follow the name.
 			_strName = "Giuoco Piano";
@@ -268,6 +274,7 @@ namespace ChessPositionTrainer.Tests
 		{
 			NewRepertoire("Italian");
 			AddSubRepertoire("Spanish");
+			Play("e4");
 			_coWindow.Answer = "Yes";
 			_coWindow.Click("menuMainSubRepertoireDelete");
 			Assert.Equal("Italian", Assert.Single(SubRepertoiresIn("Mine.xmr")).Name);
@@ -395,7 +402,7 @@ namespace ChessPositionTrainer.Tests
 		}
 
 		[Fact]
-		public void MarkedNamedAndLeafPositionsAreFoundAndMarksRemoved()
+		public void MarkedNamedAndLeafPositionsAreFoundAndMarksAndAScoreReset()
 		{
 			NewRepertoire("Italian");
 			Play("e4");
@@ -415,10 +422,16 @@ namespace ChessPositionTrainer.Tests
 			_coWindow.Answer = "Yes";
 			_coWindow.Click("menuMainPositionRemoveMarkCritical");
 			Assert.Equal(enmPositionToDo.Nothing, StoredPosition("Italian", FEN_AFTER_E4).ToDo);
+
+			// All scores set to 100%, then the current position's reset: the others keep theirs.
+			_coWindow.Click("menuMainSubRepertoireResetAllTrainingScores100Percent");
+			_coWindow.Click("menuMainPositionResetTrainingScore");
+			Assert.Equal(0, StoredPosition("Italian", FEN_AFTER_E4_E5).TrainingScore);
+			Assert.Equal(10, StoredPosition("Italian", FEN_AFTER_E4).TrainingScore);
 		}
 
 		[Fact]
-		public void APositionIsEnteredCopiedPastedAndDeleted()
+		public void APositionIsEnteredEditedCopiedPastedAndDeleted()
 		{
 			const string FEN_ENDGAME = "4k3/8/8/8/8/8/4P3/4K3 w - -";
 			const string FEN_OTHER = "4k3/8/8/8/8/8/3P4/4K3 w - -";
@@ -430,15 +443,21 @@ namespace ChessPositionTrainer.Tests
 			_coWindow.Click("menuMainPositionCopy");
 			Assert.Equal(FEN_ENDGAME, Clipboard.GetText());
 
-			// A position not in the repertoire yet is added after the user agrees.
-			Clipboard.SetText(FEN_OTHER);
-			_coWindow.Answer = "Yes";
-			_coWindow.Click("menuMainPositionPaste");
+			// Edited, the current position takes the new FEN.
+			_strFen = FEN_OTHER;
+			_coWindow.Click("menuMainPositionEditModeCurrentPosition");
 			Assert.Equal(FEN_OTHER, Board.FenNotation);
 			Assert.NotNull(StoredPosition("Italian", FEN_OTHER));
+			Assert.Null(StoredPosition("Italian", FEN_ENDGAME));
+
+			// A position not in the repertoire (any more) is added after the user agrees.
+			_coWindow.Answer = "Yes";
+			_coWindow.Click("menuMainPositionPaste");
+			Assert.Equal(FEN_ENDGAME, Board.FenNotation);
+			Assert.NotNull(StoredPosition("Italian", FEN_ENDGAME));
 
 			_coWindow.Click("menuMainPositionDelete");
-			Assert.Null(StoredPosition("Italian", FEN_OTHER));
+			Assert.Null(StoredPosition("Italian", FEN_ENDGAME));
 			Assert.Equal(Consts.FEN_START_POSITION, Board.FenNotation);
 		}
 

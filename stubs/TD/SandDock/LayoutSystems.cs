@@ -208,8 +208,13 @@ namespace TD.SandDock
 			ApplyRenderer();
 		}
 
+		/// <summary>
+		/// Lays the windows out at the size of their tabs (a form's designer code sets a window's Dock and
+		/// Size after it was docked), and shows the selected one in the caption.
+		/// </summary>
 		internal override void Arrange()
 		{
+			Controls.ForEach(dc => dc.Dock = DockStyle.Fill);
 			UpdateCaption();
 		}
 
@@ -240,6 +245,17 @@ namespace TD.SandDock
 		{
 			TabPage tpWindow = PageOf(dc);
 			_bChanging = true;
+			// Mono's TabControl reads its old selected index when the focus leaves the page taken away, and
+			// shows nothing after the first page went: the page that stays is chosen first, and the focus
+			// leaves the last page.
+			if (tpWindow == _tabWindows.SelectedTab && _tabWindows.TabCount > 1)
+			{
+				_tabWindows.SelectedIndex = _tabWindows.SelectedIndex == 0 ? 1 : _tabWindows.SelectedIndex - 1;
+			}
+			else if (tpWindow.ContainsFocus)
+			{
+				_tabWindows.Focus();
+			}
 			_tabWindows.TabPages.Remove(tpWindow);
 			tpWindow.Controls.Remove(dc);
 			tpWindow.Dispose();
