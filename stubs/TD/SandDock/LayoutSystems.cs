@@ -245,16 +245,16 @@ namespace TD.SandDock
 		{
 			TabPage tpWindow = PageOf(dc);
 			_bChanging = true;
-			// Mono's TabControl reads its old selected index when the focus leaves the page taken away, and
-			// shows nothing after the first page went: the page that stays is chosen first, and the focus
-			// leaves the last page.
+			// Mono's TabControl reads its old selected index when the active control leaves the page taken
+			// away, and shows nothing after the first page went: the page that stays is chosen first, and the
+			// active control leaves the last page.
 			if (tpWindow == _tabWindows.SelectedTab && _tabWindows.TabCount > 1)
 			{
 				_tabWindows.SelectedIndex = _tabWindows.SelectedIndex == 0 ? 1 : _tabWindows.SelectedIndex - 1;
 			}
-			else if (tpWindow.ContainsFocus)
+			else if (tpWindow.Contains(Container?.ActiveControl))
 			{
-				_tabWindows.Focus();
+				_tabWindows.Select();
 			}
 			_tabWindows.TabPages.Remove(tpWindow);
 			tpWindow.Controls.Remove(dc);
