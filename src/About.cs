@@ -9,8 +9,9 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class About : InfoDialog
 	{
-		public About() : base("About", Consts.APPLICATION_TITLE + Environment.NewLine + Environment.NewLine
-			+ "Version " + Consts.APPLICATION_RELEASE_VERSION + Environment.NewLine + "Beta version " + Consts.APPLICATION_BETA_VERSION, 160)
+		public About() : base(GetLocalization("About.Title"), Consts.APPLICATION_TITLE + Environment.NewLine + Environment.NewLine
+			+ GetLocalization("About.Version") + " " + Consts.APPLICATION_RELEASE_VERSION + Environment.NewLine
+			+ GetLocalization("About.BetaVersion") + " " + Consts.APPLICATION_BETA_VERSION, 160)
 		{
 		}
 

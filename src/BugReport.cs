@@ -1,3 +1,4 @@
+using System;
 using ChessPositionTrainer.components;
 
 namespace ChessPositionTrainer
@@ -7,8 +8,7 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class BugReport : InfoDialog
 	{
-		public BugReport() : base("Bugs and suggestions", "Please send bug reports and suggestions for " + Consts.APPLICATION_TITLE + " to support@trainer-app.example."
-			+ " For a bug, describe the steps that lead to it and add the error protocol if the program copied one to the clipboard.", 160)
+		public BugReport() : base(GetLocalization("BugReport.Title"), String.Format(GetLocalization("BugReport.Text"), Consts.APPLICATION_TITLE), 160)
 		{
 		}
 	}

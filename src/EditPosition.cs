@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 using Cafechess.Control.Chessboard;
 using Cafechess.General.Chess;
@@ -15,6 +16,7 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class EditPosition : Form
 	{
+		private ResourceManager _coResourceManager = new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private const string EMPTY_BOARD = "8/8/8/8/8/8/8/8 w - -";
 		private ChessBoardII _objChessboard = new ChessBoardII();
 		private RadioButton rbWhiteToMove = new RadioButton();
@@ -24,7 +26,7 @@ namespace ChessPositionTrainer
 
 		public EditPosition()
 		{
-			this.Text = "Edit position";
+			this.Text = GetLocalization("EditPosition.Title");
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -55,7 +57,7 @@ namespace ChessPositionTrainer
 				else
 				{
 					rbPiece.Tag = Pieces.None;
-					rbPiece.Text = "Empty";
+					rbPiece.Text = GetLocalization("EditPosition.Empty");
 					rbPiece.SetBounds(424, 252, 76, 26);
 					rbPiece.Checked = true;
 				}
@@ -64,28 +66,29 @@ namespace ChessPositionTrainer
 			}
 
 			Button bttnClear = new Button();
-			bttnClear.Text = "Clear board";
+			bttnClear.Text = GetLocalization("EditPosition.ClearBoard");
 			bttnClear.SetBounds(512, 12, 116, 23);
 			bttnClear.Click += new EventHandler(this.bttnClear_Click);
 			Button bttnStart = new Button();
-			bttnStart.Text = "Start position";
+			bttnStart.Text = GetLocalization("EditPosition.StartPosition");
 			bttnStart.SetBounds(512, 41, 116, 23);
 			bttnStart.Click += new EventHandler(this.bttnStart_Click);
 
 			GroupBox grpSideToMove = new GroupBox();
-			grpSideToMove.Text = "Side to move";
+			grpSideToMove.Text = GetLocalization("EditPosition.SideToMove");
 			grpSideToMove.SetBounds(512, 244, 116, 80);
-			rbWhiteToMove.Text = "White";
+			rbWhiteToMove.Text = GetLocalization("Label.White");
 			rbWhiteToMove.SetBounds(8, 20, 100, 24);
 			rbWhiteToMove.Checked = true;
-			rbBlackToMove.Text = "Black";
+			rbBlackToMove.Text = GetLocalization("Label.Black");
 			rbBlackToMove.SetBounds(8, 48, 100, 24);
 			grpSideToMove.Controls.AddRange(new Control[] { rbWhiteToMove, rbBlackToMove });
 
 			GroupBox grpCastling = new GroupBox();
-			grpCastling.Text = "Castling";
+			grpCastling.Text = GetLocalization("EditPosition.Castling");
 			grpCastling.SetBounds(512, 76, 116, 160);
-			string[] arrCastlingText = { "White O-O", "White O-O-O", "Black O-O", "Black O-O-O" };
+			string[] arrCastlingText = { GetLocalization("Label.White") + " O-O", GetLocalization("Label.White") + " O-O-O",
+				GetLocalization("Label.Black") + " O-O", GetLocalization("Label.Black") + " O-O-O" };
 			for (int i = 0; i < 4; i++)
 			{
 				_arrCastling[i] = new CheckBox();
@@ -99,7 +102,7 @@ namespace ChessPositionTrainer
 			bttnOK.DialogResult = DialogResult.OK;
 			bttnOK.SetBounds(464, 389, 80, 23);
 			Button bttnCancel = new Button();
-			bttnCancel.Text = "Cancel";
+			bttnCancel.Text = GetLocalization("Button.Cancel");
 			bttnCancel.DialogResult = DialogResult.Cancel;
 			bttnCancel.SetBounds(548, 389, 80, 23);
 			this.AcceptButton = bttnOK;
@@ -165,6 +168,11 @@ namespace ChessPositionTrainer
 		private void bttnStart_Click(object sender, EventArgs e)
 		{
 			this.FEN = Consts.FEN_START_POSITION;
+		}
+
+		private string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 
 namespace ChessPositionTrainer
@@ -9,6 +10,8 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class InfoDialog : Form
 	{
+		private static readonly ResourceManager _coResourceManager =
+			new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		protected TextBox txtInfo = new TextBox();
 
 		public InfoDialog(string strTitle, string strText, int nHeight)
@@ -32,6 +35,14 @@ namespace ChessPositionTrainer
 			bttnOK.SetBounds(333, nHeight - 35, 75, 23);
 			this.AcceptButton = bttnOK;
 			this.Controls.AddRange(new Control[] { txtInfo, bttnOK });
+		}
+
+		/// <summary>
+		/// The text of the key in the language chosen; the dialogs build their titles and texts with it.
+		/// </summary>
+		protected static string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 using Cafechess.Parsers;
 using Cafechess.Validation;
@@ -37,6 +38,7 @@ namespace ChessPositionTrainer
 
 		private ListView lvGames = new ListView();
 		private Ini _boIni = null;
+		private ResourceManager _coResourceManager = new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private IniManager _bomIniManager = null;
 		private Repertoire[] _arrboRepertoire = null;
 		private ArrayList _arrbomPositionManager = null;
@@ -57,14 +59,14 @@ namespace ChessPositionTrainer
 
 		public PGNGames()
 		{
-			this.Text = "Novelties in the played games (double-click shows the novelty)";
+			this.Text = GetLocalization("PGNGames.Title");
 			this.ClientSize = new Size(640, 300);
 			lvGames.Dock = DockStyle.Fill;
 			lvGames.View = View.Details;
 			lvGames.FullRowSelect = true;
 			lvGames.MultiSelect = false;
-			foreach (string strColumn in new string[] { "White", "Black", "Result", "Date", "Event", "Sub-repertoire", "Novelty" })
-				lvGames.Columns.Add(strColumn, 90);
+			foreach (string strColumn in new string[] { "White", "Black", "Result", "Date", "Event", "SubRepertoire", "Novelty" })
+				lvGames.Columns.Add(GetLocalization("PGNGames." + strColumn), 90);
 			lvGames.ItemActivate += new EventHandler(this.lvGames_ItemActivate);
 			this.Controls.Add(lvGames);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.PGNGames_Closing);
@@ -99,7 +101,7 @@ namespace ChessPositionTrainer
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show("An error occured while reading the games: " + ex.Message, "Finding novelties failed", MessageBoxButtons.OK);
+				MessageBox.Show(GetLocalization("PGNGames.ReadingFailed") + " " + ex.Message, GetLocalization("PGNGames.ReadingFailedTitle"), MessageBoxButtons.OK);
 			}
 			this.Cursor = Cursors.Default;
 		}
@@ -254,5 +256,10 @@ namespace ChessPositionTrainer
 		{
 		}
 		#endregion
+
+		private string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
+		}
 	}
 }

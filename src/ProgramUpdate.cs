@@ -10,7 +10,7 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class ProgramUpdate : InfoDialog
 	{
-		public ProgramUpdate() : base("Program versions", string.Empty, 300)
+		public ProgramUpdate() : base(GetLocalization("ProgramUpdate.Title"), string.Empty, 300)
 		{
 		}
 
@@ -22,10 +22,10 @@ namespace ChessPositionTrainer
 		{
 			Init(udtBackgroundColor);
 			string nl = Environment.NewLine;
-			txtInfo.Text = "Installed version: " + Consts.APPLICATION_RELEASE_VERSION + " (beta " + Consts.APPLICATION_BETA_VERSION + ")" + nl + nl
-				+ "Current version: " + strVersion + " (" + strVersionReleaseDate + ")" + nl + strVersionNote + nl + nl
-				+ "Beta version: " + strBetaVersion + " (" + strBetaVersionReleaseDate + ")" + nl + strBetaVersionNote + nl + nl
-				+ "Previous versions:" + nl + strPreviousVersions;
+			txtInfo.Text = GetLocalization("ProgramUpdate.InstalledVersion") + " " + Consts.APPLICATION_RELEASE_VERSION + " (beta " + Consts.APPLICATION_BETA_VERSION + ")" + nl + nl
+				+ GetLocalization("ProgramUpdate.CurrentVersion") + " " + strVersion + " (" + strVersionReleaseDate + ")" + nl + strVersionNote + nl + nl
+				+ GetLocalization("ProgramUpdate.BetaVersion") + " " + strBetaVersion + " (" + strBetaVersionReleaseDate + ")" + nl + strBetaVersionNote + nl + nl
+				+ GetLocalization("ProgramUpdate.PreviousVersions") + nl + strPreviousVersions;
 		}
 	}
 }

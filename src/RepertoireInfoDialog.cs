@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 using ChessPositionTrainer.Utilities;
 
@@ -11,6 +12,7 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class RepertoireInfoDialog : Form
 	{
+		private ResourceManager _coResourceManager = new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private bool _bAbort = true;
 		private TextBox txtName = new TextBox();
 		private RadioButton optWhite = new RadioButton();
@@ -28,21 +30,21 @@ namespace ChessPositionTrainer
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.ClientSize = new Size(360, 270);
 
-			AddLabel("Name:", 12);
+			AddLabel(GetLocalization("RepertoireInfoDialog.Name"), 12);
 			txtName.SetBounds(100, 12, 248, 20);
-			AddLabel("Colour:", 42);
-			optWhite.Text = "White";
+			AddLabel(GetLocalization("RepertoireInfoDialog.Colour"), 42);
+			optWhite.Text = GetLocalization("Label.White");
 			optWhite.Checked = true;
 			optWhite.SetBounds(100, 40, 80, 20);
-			optBlack.Text = "Black";
+			optBlack.Text = GetLocalization("Label.Black");
 			optBlack.SetBounds(190, 40, 80, 20);
-			AddLabel("Comment:", 70);
+			AddLabel(GetLocalization("RepertoireInfoDialog.Comment"), 70);
 			txtComment.Multiline = true;
 			txtComment.ScrollBars = ScrollBars.Vertical;
 			txtComment.SetBounds(100, 70, 248, 90);
-			AddLabel("Positions:", 172);
+			AddLabel(GetLocalization("RepertoireInfoDialog.Positions"), 172);
 			lblPositions.SetBounds(100, 172, 248, 20);
-			AddLabel("Moves:", 198);
+			AddLabel(GetLocalization("RepertoireInfoDialog.Moves"), 198);
 			lblMoves.SetBounds(100, 198, 248, 20);
 
 			Button bttnOK = new Button();
@@ -50,7 +52,7 @@ namespace ChessPositionTrainer
 			bttnOK.SetBounds(192, 235, 75, 23);
 			bttnOK.Click += new EventHandler(this.bttnOK_Click);
 			Button bttnAbort = new Button();
-			bttnAbort.Text = "Cancel";
+			bttnAbort.Text = GetLocalization("Button.Cancel");
 			bttnAbort.DialogResult = DialogResult.Cancel;
 			bttnAbort.SetBounds(273, 235, 75, 23);
 			this.AcceptButton = bttnOK;
@@ -133,6 +135,11 @@ namespace ChessPositionTrainer
 		{
 			get { return lblMoves.Text; }
 			set { lblMoves.Text = value; }
+		}
+
+		private string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 
 namespace ChessPositionTrainer
@@ -10,6 +11,7 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class SubRepertoireSelection : Form
 	{
+		private ResourceManager _coResourceManager = new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private bool _bAbort = true;
 		private Label lblComment = new Label();
 		private ComboBox cboSubRepertoire = new ComboBox();
@@ -32,7 +34,7 @@ namespace ChessPositionTrainer
 			bttnOK.SetBounds(172, 105, 75, 23);
 			bttnOK.Click += new EventHandler(this.bttnOK_Click);
 			Button bttnAbort = new Button();
-			bttnAbort.Text = "Cancel";
+			bttnAbort.Text = GetLocalization("Button.Cancel");
 			bttnAbort.DialogResult = DialogResult.Cancel;
 			bttnAbort.SetBounds(253, 105, 75, 23);
 			this.AcceptButton = bttnOK;
@@ -92,6 +94,11 @@ namespace ChessPositionTrainer
 		{
 			get { return this.BackColor; }
 			set { this.BackColor = value; }
+		}
+
+		private string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using ChessPositionTrainer.components;
 
 namespace ChessPositionTrainer
@@ -7,8 +8,7 @@ namespace ChessPositionTrainer
 	/// </summary>
 	public class Support : InfoDialog
 	{
-		public Support() : base("Support the project", Consts.APPLICATION_TITLE + " is developed in spare time. You can support the project"
-			+ " by telling others about it and by sending ideas and reports. More on http://www.position-trainer.example", 160)
+		public Support() : base(GetLocalization("Support.Title"), String.Format(GetLocalization("Support.Text"), Consts.APPLICATION_TITLE), 160)
 		{
 		}
 	}

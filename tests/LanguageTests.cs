@@ -10,7 +10,7 @@ namespace ChessPositionTrainer.Tests
 	public class LanguageTests
 	{
 		[Fact]
-		public void UnderAGermanSystemTheMainWindowShowsItsMenusInGerman()
+		public void UnderAGermanSystemTheMainWindowShowsItsMenusAndDialogsInGerman()
 		{
 			// With no language chosen yet, a German system's language leads the program to de-DE.
 			CultureInfo ciBefore = Thread.CurrentThread.CurrentUICulture;
@@ -21,6 +21,11 @@ namespace ChessPositionTrainer.Tests
 				{
 					Assert.Equal("de-DE", Thread.CurrentThread.CurrentUICulture.Name);
 					Assert.Equal("Ansicht", coWindow.Get<TD.SandBar.MenuBarItem>("menuMainView").Text);
+					// A window that sets its texts in code reads them in the same language.
+					string strTitle = null;
+					coWindow.OnDialog = delegate(System.Windows.Forms.Form frmDialog) { strTitle = frmDialog.Text; frmDialog.Close(); };
+					coWindow.Click("menuMainHelpAbout");
+					Assert.Equal("Über das Programm", strTitle);
 				}
 			}
 			finally

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 
 namespace ChessPositionTrainer.Forms.Helpers
@@ -8,11 +9,12 @@ namespace ChessPositionTrainer.Forms.Helpers
 	/// </summary>
 	public class ExportEpdOptions : Form
 	{
+		private ResourceManager _coResourceManager = new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private CheckBox chkExportLeaveNodes = new CheckBox();
 
 		public ExportEpdOptions()
 		{
-			this.Text = "EPD export";
+			this.Text = GetLocalization("ExportEpdOptions.Title");
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -20,14 +22,14 @@ namespace ChessPositionTrainer.Forms.Helpers
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.ClientSize = new Size(320, 90);
 
-			chkExportLeaveNodes.Text = "Export only the last positions of the lines (leaf nodes)";
+			chkExportLeaveNodes.Text = GetLocalization("ExportEpdOptions.ExportLeaveNodes");
 			chkExportLeaveNodes.SetBounds(12, 12, 296, 36);
 			Button btnOK = new Button();
 			btnOK.Text = "OK";
 			btnOK.DialogResult = DialogResult.OK;
 			btnOK.SetBounds(152, 57, 75, 23);
 			Button btnAbort = new Button();
-			btnAbort.Text = "Cancel";
+			btnAbort.Text = GetLocalization("Button.Cancel");
 			btnAbort.DialogResult = DialogResult.Cancel;
 			btnAbort.SetBounds(233, 57, 75, 23);
 			this.AcceptButton = btnOK;
@@ -42,6 +44,11 @@ namespace ChessPositionTrainer.Forms.Helpers
 		{
 			get { return chkExportLeaveNodes.Checked; }
 			set { chkExportLeaveNodes.Checked = value; }
+		}
+
+		private string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
 		}
 	}
 }

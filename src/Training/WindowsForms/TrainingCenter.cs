@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 using Cafechess.Control.Chessboard;
 using Cafechess.General.Chess;
@@ -21,6 +22,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
 	{
 		#region Declarations
 
+		private ResourceManager _coResourceManager = new ResourceManager("ChessPositionTrainer.Languages.strings", typeof(ChessPositionTrainerConsole).Assembly);
 		private Ini _boIni;
 		private BassRecord _rBassRecording;
 		private TrainingOptions _boTrainingOptions;
@@ -76,16 +78,15 @@ namespace ChessPositionTrainer.Training.WindowsForms
 			this.tbTraining.Name = "tbTraining";
 			enmToolbarImage[] arrudtButton = { enmToolbarImage.Play, enmToolbarImage.Pause, enmToolbarImage.Stop,
 				enmToolbarImage.RestartLine, enmToolbarImage.Show, enmToolbarImage.Options, enmToolbarImage.Close };
-			string[] arrstrText = { "Play", "Pause", "Stop", "Restart line", "Show move", "Options", "Close" };
 			for (int i = 0; i < arrudtButton.Length; i++)
 			{
-				ToolStripButton btn = new ToolStripButton(arrstrText[i]);
+				ToolStripButton btn = new ToolStripButton(GetLocalization("TrainingCenter." + arrudtButton[i]));
 				btn.Tag = arrudtButton[i];
 				btn.Click += new EventHandler(this.tbTraining_Click);
 				this.tbTraining.Items.Add(btn);
 			}
 			// No image of enmToolbarImage stands for marking a position; it gets a text button.
-			this.tbTraining.Items.Add(new ToolStripButton("To do", null, new EventHandler(this.tbTraining_Click)));
+			this.tbTraining.Items.Add(new ToolStripButton(GetLocalization("TrainingCenter.ToDo"), null, new EventHandler(this.tbTraining_Click)));
 
 			this._objChessboard = new ChessBoardII();
 			this._objChessboard.Name = "chessBoard";
@@ -135,7 +136,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
 			this.ClientSize = new Size(700, 520);
 			this.KeyPreview = true;
 			this.Name = "TrainingCenter";
-			this.Text = "Training";
+			this.Text = GetLocalization("TrainingCenter.Title");
 			this.KeyDown += new KeyEventHandler(this.TrainingCenter_KeyDown);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.TrainingCenter_Closing);
 		}
@@ -460,7 +461,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
 		public void NoPositionExists()
 		{
 			disableUserInteraction();
-			updateStatusDisplay("No position left to train.");
+			updateStatusDisplay(GetLocalization("TrainingCenter.NoPositionLeft"));
 		}
 
 		public void flipBoard(bool whiteAtBottom)
@@ -537,7 +538,7 @@ namespace ChessPositionTrainer.Training.WindowsForms
 		/// </summary>
 		public void updateStatistic(ITrainingStatistic iTrainingStatistic, int positionScore)
 		{
-			lblStatistic.Text = string.Format("{0} / {1} / {2} asked / right / wrong, score {3}/10", iTrainingStatistic.NumberOfQuestionsAsked,
+			lblStatistic.Text = string.Format(GetLocalization("TrainingCenter.Statistic"), iTrainingStatistic.NumberOfQuestionsAsked,
 				iTrainingStatistic.NumberOfCorrectAnswers, iTrainingStatistic.NumberOfWrongAnswers, positionScore);
 		}
 
@@ -609,5 +610,10 @@ namespace ChessPositionTrainer.Training.WindowsForms
 		}
 
 		#endregion
+
+		private string GetLocalization(string key)
+		{
+			return _coResourceManager.GetString(key);
+		}
 	}
 }
