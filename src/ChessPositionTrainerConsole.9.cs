@@ -644,6 +644,8 @@ namespace ChessPositionTrainer
 						((PositionManager)_arrbomPositionManager[_nActiveRepertoireIndex]).DeletePosition(objPositionOld.GUID, true);
 					}
 				}
+
+				NewGame(_objChessboard.ChessBoardGui.FenNotation, _udtColorToMove);
 			}
 
 			UpdateUI();

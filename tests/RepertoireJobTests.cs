@@ -190,6 +190,13 @@ namespace ChessPositionTrainer.Tests
 
 			_strPath = InFolder("Mine.xmr");
 			_coWindow.Click("menuMainRepertoireLoad");
+			// Closed and opened once more, the Moves panel is still shown in its dock, with a height.
+			_coWindow.Click("menuMainRepertoireClose");
+			_coWindow.Click("menuMainRepertoireLoad");
+			Control ctlMoves = _coWindow.Get<Control>("tabMoveList");
+			Control ctlDock = _coWindow.Get<Control>("leftSandDock");
+			Assert.True(ctlMoves.Visible);
+			Assert.True(System.Drawing.Rectangle.Intersect(ctlMoves.RectangleToScreen(ctlMoves.ClientRectangle), ctlDock.RectangleToScreen(ctlDock.ClientRectangle)).Height > 0);
 			_coWindow.Answer = "Yes";
 			_coWindow.Click("menuMainRepertoireDelete");
 			Assert.Empty(Directory.GetFiles(_strFolder));
@@ -443,12 +450,17 @@ namespace ChessPositionTrainer.Tests
 			_coWindow.Click("menuMainPositionCopy");
 			Assert.Equal(FEN_ENDGAME, Clipboard.GetText());
 
-			// Edited, the current position takes the new FEN.
+			// Edited, the current position takes the new FEN, and keeps it after a switch to another
+			// sub-repertoire and back.
 			_strFen = FEN_OTHER;
 			_coWindow.Click("menuMainPositionEditModeCurrentPosition");
 			Assert.Equal(FEN_OTHER, Board.FenNotation);
 			Assert.NotNull(StoredPosition("Italian", FEN_OTHER));
 			Assert.Null(StoredPosition("Italian", FEN_ENDGAME));
+			AddSubRepertoire("Spanish");
+			_coWindow.Get<TD.SandDock.DocumentContainer>("docMain").Documents[0].Activate();
+			_coWindow.Pump(200);
+			Assert.Equal(FEN_OTHER, Board.FenNotation);
 
 			// A position not in the repertoire (any more) is added after the user agrees.
 			_coWindow.Answer = "Yes";

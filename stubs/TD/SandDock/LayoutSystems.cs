@@ -90,15 +90,11 @@ namespace TD.SandDock
 
 		/// <summary>
 		/// Docks the parts that are shown in a row, the last one filling the rest, with a splitter after
-		/// each other one. Sizes the user dragged are kept.
+		/// each other one, at the size its layout gave it or the one the user dragged the splitter to.
 		/// </summary>
 		internal override void Arrange()
 		{
 			DockStyle udtSide = SplitMode == Orientation.Horizontal ? DockStyle.Top : DockStyle.Left;
-			foreach (LayoutSystemBase ls in _arrSystems.Where(ls => ls.View.Parent == _pnlView && ls.View.Dock == udtSide))
-			{
-				ls.WorkingSize = ls.View.Size;
-			}
 			_pnlView.SuspendLayout();
 			_pnlView.Controls.Clear();
 			List<LayoutSystemBase> arrShown = _arrSystems.Where(ls => ls.Shown).ToList();
@@ -112,7 +108,10 @@ namespace TD.SandDock
 					_pnlView.Controls.Add(ctlPart);
 					continue;
 				}
-				_pnlView.Controls.Add(new Splitter { Dock = udtSide });
+				LayoutSystemBase lsPart = arrShown[i];
+				Splitter splPart = new Splitter { Dock = udtSide };
+				splPart.SplitterMoved += (sender, e) => lsPart.WorkingSize = lsPart.View.Size;
+				_pnlView.Controls.Add(splPart);
 				ctlPart.Dock = udtSide;
 				ctlPart.Size = udtSide == DockStyle.Top ? new Size(ctlPart.Width, (int)arrShown[i].WorkingSize.Height) : new Size((int)arrShown[i].WorkingSize.Width, ctlPart.Height);
 				_pnlView.Controls.Add(ctlPart);
@@ -138,7 +137,6 @@ namespace TD.SandDock
 		public ControlLayoutSystem(int nWidth, int nHeight, DockControl[] arrControls, DockControl dcSelected) : base(new SizeF(nWidth, nHeight))
 		{
 			bool bDocuments = this is DocumentLayoutSystem;
-			_tabWindows.Dock = DockStyle.Fill;
 			_tabWindows.Alignment = bDocuments ? TabAlignment.Top : TabAlignment.Bottom;
 			_tabWindows.ShowToolTips = true;
 			_tabWindows.SelectedIndexChanged += (sender, e) => OnSelectionChanged();
@@ -150,8 +148,9 @@ namespace TD.SandDock
 			{
 				CaptionButton("-", (sender, e) => Collapsed = true);
 			}
-			_pnlView.Controls.Add(_tabWindows);
 			_pnlView.Controls.Add(_tsCaption);
+			_pnlView.Controls.Add(_tabWindows);
+			_pnlView.Layout += (sender, e) => FitTabs();
 			foreach (DockControl dc in arrControls)
 			{
 				Insert(dc, Controls.Count);
@@ -288,11 +287,13 @@ namespace TD.SandDock
 
 		/// <summary>
 		/// After a tab came or went: shows only the selected page (Mono's TabControl leaves the page shown that
-		/// was selected before the indexes shifted), lays the container out and reports the active document.
+		/// was selected before the indexes shifted), fits the tabs to their number, lays the container out and
+		/// reports the active document.
 		/// </summary>
 		private void Changed()
 		{
 			_bChanging = false;
+			FitTabs();
 			foreach (TabPage tpWindow in _tabWindows.TabPages)
 			{
 				tpWindow.Visible = tpWindow == _tabWindows.SelectedTab;
@@ -308,6 +309,21 @@ namespace TD.SandDock
 			{
 				(Container as DocumentContainer)?.CheckActiveDocument();
 			}
+		}
+
+		/// <summary>
+		/// Fills the view below the caption with the tabs. A single window needs no tab row, as the caption names it:
+		/// its tab row and borders lie outside the view.
+		/// </summary>
+		private void FitTabs()
+		{
+			Rectangle rctTabs = new Rectangle(0, _tsCaption.Height, _pnlView.Width, Math.Max(0, _pnlView.Height - _tsCaption.Height));
+			if (_tabWindows.TabCount == 1)
+			{
+				Rectangle rctPage = _tabWindows.DisplayRectangle;
+				rctTabs = new Rectangle(-rctPage.X, rctTabs.Y - rctPage.Y, rctTabs.Width + _tabWindows.Width - rctPage.Width, rctTabs.Height + _tabWindows.Height - rctPage.Height);
+			}
+			_tabWindows.Bounds = rctTabs;
 		}
 
 		private TabPage PageOf(DockControl dc)
