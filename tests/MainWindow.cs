@@ -49,6 +49,7 @@ namespace ChessPositionTrainer.Tests
 			_coAnswerer.Interval = 100;
 			_coAnswerer.Tick += new EventHandler(AnswerMessageBoxes);
 			_coAnswerer.Start();
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new ThreadContext());
 			Form = new ChessPositionTrainerConsole();
 			// Mono's file dialogs start in the folder they last showed, which a finished test has
 			// deleted: start them in an existing one.
@@ -215,6 +216,33 @@ namespace ChessPositionTrainer.Tests
 				Application.Run(frmDrain);
 			}
 			DeleteSettings();
+		}
+	}
+
+	/// <summary>
+	/// Posts to the thread that made it. Mono's WindowsFormsSynchronizationContext posts to the thread
+	/// that first used it, and xunit does not run every test on one thread: a window's task would
+	/// report to a thread that no longer pumps. Windows made after it keep it as their context.
+	/// </summary>
+	internal sealed class ThreadContext : System.Threading.SynchronizationContext
+	{
+		private readonly Control _ctlMarshal;
+
+		public ThreadContext()
+		{
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+			_ctlMarshal = new Control();
+			_ctlMarshal.CreateControl();
+		}
+
+		public override void Post(System.Threading.SendOrPostCallback d, object state)
+		{
+			_ctlMarshal.BeginInvoke(d, state);
+		}
+
+		public override void Send(System.Threading.SendOrPostCallback d, object state)
+		{
+			_ctlMarshal.Invoke(d, state);
 		}
 	}
 }

@@ -121,7 +121,7 @@ namespace ChessPositionTrainer.Tests
 		}
 
 		/// <summary>
-		/// Starts the task under a Windows Forms context, as from a window's Load, and pumps
+		/// Starts the task under a window thread's context, as from a window's Load, and pumps
 		/// messages until it ends; every event must arrive on this thread.
 		/// </summary>
 		private static TaskStatus RunOnWindowThread(BaseTask coTask, Action actStart)
@@ -132,7 +132,7 @@ namespace ChessPositionTrainer.Tests
 			coTask.TaskProgressChanged += (sender, e) => bOtherThread |= Thread.CurrentThread != coThread;
 			coTask.TaskStatusChanged += (sender, e) => { bOtherThread |= Thread.CurrentThread != coThread; udtStatus = e.Status; };
 			SynchronizationContext coContext = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			SynchronizationContext.SetSynchronizationContext(new ThreadContext());
 			try
 			{
 				actStart();
