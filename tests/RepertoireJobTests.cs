@@ -197,6 +197,12 @@ namespace ChessPositionTrainer.Tests
 			Control ctlDock = _coWindow.Get<Control>("leftSandDock");
 			Assert.True(ctlMoves.Visible);
 			Assert.True(System.Drawing.Rectangle.Intersect(ctlMoves.RectangleToScreen(ctlMoves.ClientRectangle), ctlDock.RectangleToScreen(ctlDock.ClientRectangle)).Height > 0);
+			// The right strip lies inside the window, and a taller window leaves the Score panel at its height.
+			Assert.True(_coWindow.Form.ClientRectangle.Contains(_coWindow.Get<Control>("rightSandDock").Bounds));
+			int nMovesTop = ctlMoves.RectangleToScreen(ctlMoves.ClientRectangle).Top;
+			_coWindow.Form.Height += 100;
+			_coWindow.Pump(200);
+			Assert.Equal(nMovesTop, ctlMoves.RectangleToScreen(ctlMoves.ClientRectangle).Top);
 			_coWindow.Answer = "Yes";
 			_coWindow.Click("menuMainRepertoireDelete");
 			Assert.Empty(Directory.GetFiles(_strFolder));

@@ -101,8 +101,9 @@ namespace TD.SandDock
 		internal bool Vertical => Dock == DockStyle.Left || Dock == DockStyle.Right;
 
 		/// <summary>
-		/// Lays the groups out again after windows were opened, closed, moved or collapsed, and sizes the
-		/// container to the expanded part and the strip.
+		/// Lays the groups out again after windows were opened, closed, moved or collapsed, sizes the
+		/// container to the expanded part and the strip, and has the form lay it out (Mono does that in the
+		/// Visible setter, not in SetVisibleCore).
 		/// </summary>
 		internal virtual void Arrange()
 		{
@@ -123,6 +124,7 @@ namespace TD.SandDock
 				ApplyThickness();
 			}
 			SetVisibleCore(true);
+			Parent?.PerformLayout(this, "Visible");
 		}
 
 		private void ApplyThickness()

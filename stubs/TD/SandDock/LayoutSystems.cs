@@ -63,6 +63,7 @@ namespace TD.SandDock
 		{
 			SplitMode = udtSplitMode;
 			_arrSystems = arrSystems.ToList();
+			_pnlView.Layout += (sender, e) => FitParts(e.AffectedComponent as Control);
 		}
 
 		public Orientation SplitMode { get; set; }
@@ -90,7 +91,7 @@ namespace TD.SandDock
 
 		/// <summary>
 		/// Docks the parts that are shown in a row, the last one filling the rest, with a splitter after
-		/// each other one, at the size its layout gave it or the one the user dragged the splitter to.
+		/// each other one.
 		/// </summary>
 		internal override void Arrange()
 		{
@@ -113,10 +114,22 @@ namespace TD.SandDock
 				splPart.SplitterMoved += (sender, e) => lsPart.WorkingSize = lsPart.View.Size;
 				_pnlView.Controls.Add(splPart);
 				ctlPart.Dock = udtSide;
-				ctlPart.Size = udtSide == DockStyle.Top ? new Size(ctlPart.Width, (int)arrShown[i].WorkingSize.Height) : new Size((int)arrShown[i].WorkingSize.Width, ctlPart.Height);
 				_pnlView.Controls.Add(ctlPart);
 			}
 			_pnlView.ResumeLayout();
+		}
+
+		/// <summary>
+		/// Gives each docked part, at every layout of the split, the size its layout gave it or the one the user dragged
+		/// the splitter to (Mono can hand a part back a size it had a moment before, while it stood alone); a part whose
+		/// own new size is being laid out, as after a drag, keeps it.
+		/// </summary>
+		private void FitParts(Control ctlAffected)
+		{
+			foreach (LayoutSystemBase lsPart in _arrSystems.Where(ls => ls.View.Parent == _pnlView && ls.View.Dock != DockStyle.Fill && ls.View != ctlAffected))
+			{
+				lsPart.View.Size = lsPart.View.Dock == DockStyle.Top ? new Size(lsPart.View.Width, (int)lsPart.WorkingSize.Height) : new Size((int)lsPart.WorkingSize.Width, lsPart.View.Height);
+			}
 		}
 	}
 
