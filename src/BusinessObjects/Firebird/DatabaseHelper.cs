@@ -42,6 +42,10 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 				conn = new FbConnection(strConnectionString);
 				conn.Open();
 			}
+			if (conn.State == ConnectionState.Closed)
+			{
+				conn.Open();
+			}
 			FbCommand cmd;
 			// Commands join the shared transaction only while one is open.
 			if (trans != null && trans.Connection != null)
@@ -73,8 +77,12 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 
 		public static void BeginTransaction()
 		{
-			// Requires an open connection; conn stays null until an instance has been created or
+			// Opens the shared connection if it is closed; conn stays null until an instance has been created or
 			// GetCommand has run.
+			if (conn.State == ConnectionState.Closed)
+			{
+				conn.Open();
+			}
 			trans = conn.BeginTransaction();
 		}
 	
