@@ -85,9 +85,8 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
 		public bool StartPosition 
 		{
 			set{Data["STARTPOSITION"] = Convert.ToInt16(value);}
-			// Read with Convert.ToBoolean, so a null STARTPOSITION throws where FORTRAINING does
-			// not.
-			get{return Convert.ToBoolean(Data["STARTPOSITION"]);}
+			// Read with TypConvert.ConvertToBool, the same way as FORTRAINING.
+			get{return TypConvert.ConvertToBool(Data["STARTPOSITION"]);}
 		}
 		public DateTime TraingLastDate
 		{
