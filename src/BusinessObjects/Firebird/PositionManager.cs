@@ -382,6 +382,8 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
                 }
 
                 dt.Rows.Add(dr);
+                dr.AcceptChanges();
+                dr.SetModified();
                 boPosition.isNew = false;
                 da.Update(dt);
             }
