@@ -368,6 +368,7 @@ namespace ChessPositionTrainer
             }
             catch (Exception exc)
             {
+                this.Enabled = true;
                 MessageBox.Show("Error occured: " + exc.Message);
             }
         }
