@@ -722,8 +722,9 @@ namespace ChessPositionTrainer
             }
             catch (System.Exception ex)
             {
-                // Any failure inside the export is reported here, but it returns before
-                // this.Enabled = true, so the form can stay disabled.
+                // Any failure inside the export is reported here, and the form is enabled again
+                // first.
+                this.Enabled = true;
                 MessageBox.Show("Error occured: " + ex.Message);
             }
         }
@@ -803,6 +804,7 @@ namespace ChessPositionTrainer
             }
             catch (System.Exception ex)
             {
+                this.Enabled = true;
                 MessageBox.Show("Error occured: " + ex.Message);
             }
         }
@@ -845,6 +847,7 @@ namespace ChessPositionTrainer
             }
             catch (System.Exception ex)
             {
+                this.Enabled = true;
                 MessageBox.Show("Error occured: " + ex.Message);
             }
         }
