@@ -865,10 +865,10 @@ namespace ChessPositionTrainer
                 bool bRepertoireLoaded = false;
                 for (int i = 0; i < _arrboSubRepertoire.Count; i++)
                 {
-                    // Compares the chosen path with folder plus name without extension, while the
-                    // dialog returns a path with extension; the check against _strRepertoireFile
-                    // below stops loading the open main repertoire itself.
-                    if (_strRepertoireFolder + "\\" + ((Repertoire)_arrboSubRepertoire[i]).Name == openFileDialog1.FileName)
+                    // Compares the chosen path with folder plus the sub-repertoire file name; the
+                    // check against _strRepertoireFile below stops loading the open main
+                    // repertoire itself.
+                    if (_strRepertoireFolder + "\\" + ((Repertoire)_arrboSubRepertoire[i]).RepertoireFileName == openFileDialog1.FileName)
                     {
                         bRepertoireLoaded = true;
                     }
