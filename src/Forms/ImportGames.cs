@@ -980,6 +980,7 @@ namespace ChessPositionTrainer.Forms
 				if (MessageBox.Show(GetLocalization("Message.ImportAbortConfirm"), GetLocalization("Message.ImportAbortConfirmTitle"), MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
 					_threadImport.Abort();
+					_statePGNparsing = enmState.Pending;
 				}
 				else
 					e.Cancel = true;
