@@ -41,15 +41,14 @@ namespace ChessPositionTrainer
 
         /// <summary>
         /// Writes the schema first and then an XML file that holds no rows. The XML goes to the
-        /// path as passed in, while _strIniTable is changed to the ".xmi" name. For "cpt.xml", the
-        /// data is written to cpt.xml, but later loads and saves use cpt.xmi.
+        /// path as passed in, and _strIniTable is set to that same path. For "cpt.xml", the data
+        /// is written to cpt.xml, and later loads and saves use cpt.xml as well.
         /// </summary>
         public void CreateNewIniTable(String strIniTable)
         {
             DataSet dsIni = new DataSet();
             _strIniTable = strIniTable;
             _strIniXSD = strIniTable.Substring(0, strIniTable.Length - 4) + ".xsi";
-            _strIniTable = strIniTable.Substring(0, strIniTable.Length - 4) + ".xmi";
 
             // SaveIniDTS writes to _strIniXSD, so that field has to be set before this call, as
             // the line above does.
