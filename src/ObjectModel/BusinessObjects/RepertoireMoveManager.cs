@@ -117,6 +117,7 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 			FbCommand cmd = DatabaseHelper.GetCommand("DELETE FROM REPERTOIREMOVE WHERE REPERTOIREMOVEGUID = @REPERTOIREMOVEGUID");
 			FbParameter parRepertoireMoveGUID = new FbParameter("@REPERTOIREMOVEGUID", FbDbType.Char);
 			parRepertoireMoveGUID.Value = gidRepertoireMove;
+			parRepertoireMoveGUID.Charset = FbCharset.Octets;
 			cmd.Parameters.Add(parRepertoireMoveGUID);
 			cmd.ExecuteNonQuery();
 		}
@@ -125,7 +126,7 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 		#region Private Methods
 		/// <summary>
 		/// Maps one REPERTOIREMOVE row to an object that is marked as already stored.
-		/// RepertoireGUID is not read from the row.
+		/// RepertoireGUID is read from the row as well.
 		/// </summary>
 		private static RepertoireMove ConvertDataRowToRepertoireMove(DataRow dtRow)
 		{
@@ -133,6 +134,7 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
   
 			boRepertoireMove.isNew = false;
 			boRepertoireMove.RepertoireMoveGUID = TypConvert.ConvertToGuid(dtRow["REPERTOIREMOVEGUID"]);
+			boRepertoireMove.RepertoireGUID = TypConvert.ConvertToGuid(dtRow["REPERTOIREGUID"]);
 			boRepertoireMove.RepertoirePositionBeforeGUID = TypConvert.ConvertToGuid(dtRow["REPERTOIREPOSITIONBEFOREGUID"]);
 			boRepertoireMove.RepertoirePositionAfterGUID = TypConvert.ConvertToGuid(dtRow["REPERTOIREPOSITIONAFTERGUID"]);
 			boRepertoireMove.SAN = TypConvert.ConvertToString(dtRow["SAN"]);
