@@ -57,7 +57,7 @@ namespace ChessPositionTrainer {
 			this.optKnight.Text = resources.GetString("optKnight.Text");
 			this.optKnight.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optKnight.TextAlign")));
 			this.optKnight.Visible = ((bool)(resources.GetObject("optKnight.Visible")));
-			this.optKnight.CheckedChanged += new System.EventHandler(this.optKnight_CheckedChanged);
+			this.optKnight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optKnight_CheckedChanged);
 			// optBishop
 			this.optBishop.AccessibleDescription = resources.GetString("optBishop.AccessibleDescription");
 			this.optBishop.AccessibleName = resources.GetString("optBishop.AccessibleName");
@@ -81,7 +81,7 @@ namespace ChessPositionTrainer {
 			this.optBishop.Text = resources.GetString("optBishop.Text");
 			this.optBishop.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optBishop.TextAlign")));
 			this.optBishop.Visible = ((bool)(resources.GetObject("optBishop.Visible")));
-			this.optBishop.CheckedChanged += new System.EventHandler(this.optBishop_CheckedChanged);
+			this.optBishop.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optBishop_CheckedChanged);
 			// optRook
 			this.optRook.AccessibleDescription = resources.GetString("optRook.AccessibleDescription");
 			this.optRook.AccessibleName = resources.GetString("optRook.AccessibleName");
@@ -105,7 +105,7 @@ namespace ChessPositionTrainer {
 			this.optRook.Text = resources.GetString("optRook.Text");
 			this.optRook.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optRook.TextAlign")));
 			this.optRook.Visible = ((bool)(resources.GetObject("optRook.Visible")));
-			this.optRook.CheckedChanged += new System.EventHandler(this.optRook_CheckedChanged);
+			this.optRook.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optRook_CheckedChanged);
 			// optQueen
 			this.optQueen.AccessibleDescription = resources.GetString("optQueen.AccessibleDescription");
 			this.optQueen.AccessibleName = resources.GetString("optQueen.AccessibleName");
@@ -129,7 +129,7 @@ namespace ChessPositionTrainer {
 			this.optQueen.Text = resources.GetString("optQueen.Text");
 			this.optQueen.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optQueen.TextAlign")));
 			this.optQueen.Visible = ((bool)(resources.GetObject("optQueen.Visible")));
-			this.optQueen.CheckedChanged += new System.EventHandler(this.optQueen_CheckedChanged);
+			this.optQueen.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optQueen_CheckedChanged);
 			// PawnPromotion
 			this.AccessibleDescription = resources.GetString("$this.AccessibleDescription");
 			this.AccessibleName = resources.GetString("$this.AccessibleName");
