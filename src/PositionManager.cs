@@ -58,6 +58,7 @@ namespace ChessPositionTrainer
             // The schema and an empty position file are written before the start position is
             // saved, because SavePosition loads the dataset from these files.
             SavePositionDTS(true);
+            _bLoadPosition = true;
 
             // create candidate move table
             CandidateMoveManager boCandidateMoveManager = new CandidateMoveManager();
