@@ -97,6 +97,7 @@ namespace ChessPositionTrainer
 			dsNewRepertoire.ReadXmlSchema(_strRepertoireXSD);
 			dsNewRepertoire.WriteXml(strRepertoireTable, XmlWriteMode.IgnoreSchema);
 
+			_bLoadRepertoire = true;
 			Repertoire boNewRepertoire = new Repertoire();
 			// NewRepertoire loads the just-written empty table and adds a row with a fresh GUID.
 			// The instance created on the previous line is replaced.
@@ -145,6 +146,7 @@ namespace ChessPositionTrainer
 			rwlRepertoire.AcquireWriterLock(TimeSpan.FromSeconds(20));
 			dsNewRepertoire.WriteXml(strRepertoireTable, XmlWriteMode.IgnoreSchema);
 			rwlRepertoire.ReleaseWriterLock();
+			_bLoadRepertoire = true;
 		}
 
 		/// <summary>
