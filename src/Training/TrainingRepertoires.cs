@@ -157,7 +157,7 @@ namespace ChessPositionTrainer.Training
                         }
                         // Guards against a line that ends on a white move, where no black entry
                         // exists for the last index.
-                        if (i < strBlackMoves.Length)
+                        if (i < strBlackMoves.Length && strBlackMoves[i] != string.Empty)
                         {
                             strMove = strBlackMoves[i].Replace("!", string.Empty);
                             strMove = strMove.Replace("?", string.Empty);
