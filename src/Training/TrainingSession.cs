@@ -726,6 +726,7 @@ namespace ChessPositionTrainer.Training
                             // Cleared so that the next line in CPTAndThenUserPlaysLine is
                             // demonstrated again before the user is asked.
                             isLinePlayed = false;
+                            numberOfCorrectRepetitions = 0;
                         }
                     }
                 }
