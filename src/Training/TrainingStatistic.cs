@@ -52,6 +52,7 @@ namespace ChessPositionTrainer.Training
             coNumberOfCorrectAnswers = 0;
             coNumberOfWrongAnswers = 0;
             coOverallTimePassed = new TimeSpan();
+            coMoveTimePassed = new TimeSpan();
         }
 
         /// <summary>
