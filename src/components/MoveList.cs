@@ -311,6 +311,8 @@ namespace ChessPositionTrainer.components
 				else
 				{
 					whiteMoves.Remove(GetLastMove());
+					coCurrentMoveNumber = whiteMoves.Count;
+					coColorToMove = whiteMoves.Count > 0 ? enmColor.Black : enmColor.White;
 				}
 			}
 		}
