@@ -136,25 +136,30 @@ namespace ChessPositionTrainer.controls
 		}
 
 		/// <summary>
-		/// Replaces the list, then adds rows from move 1 onward. The view is not cleared first. The
-		/// loop stops as soon as it reaches the last move, so that move itself gets no row. Each
-		/// Add also appends to the new list, so those moves are stored twice.
+		/// Clears the view, then adds rows from move 1 onward up to and including the last move.
+		/// Each move of the given list is added once to a fresh internal list.
 		/// </summary>
 		public void SetMoveList(MoveList newMoveList)
 		{
 			//clear old list and set new one
-			coMoveList = newMoveList;
+			lvMoves.Items.Clear();
+			lvMoves.LastSelectedIndex = 0;
+			coMoveList = new MoveList();
 
 			//update view
-			if(coMoveList.GetNumberOfMoves() > 0)
+			if(newMoveList.GetNumberOfMoves() > 0)
 			{
-				coMoveList.CurrentMoveNumber = 1;
-				coMoveList.CurrentColorToMove = enmColor.White;
+				newMoveList.CurrentMoveNumber = 1;
+				newMoveList.CurrentColorToMove = enmColor.White;
 				do
 				{
-					Add(coMoveList.CurrentMove);
-					coMoveList.NavigateToNextMove();
-				} while(coMoveList.CurrentMove != coMoveList.GetLastMove());
+					Add(newMoveList.CurrentMove);
+					if(newMoveList.CurrentMove == newMoveList.GetLastMove())
+					{
+						break;
+					}
+					newMoveList.NavigateToNextMove();
+				} while(true);
 			}
 		}
 
