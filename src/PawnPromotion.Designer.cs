@@ -57,7 +57,7 @@ namespace ChessPositionTrainer {
 			this.optKnight.Text = resources.GetString("optKnight.Text");
 			this.optKnight.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optKnight.TextAlign")));
 			this.optKnight.Visible = ((bool)(resources.GetObject("optKnight.Visible")));
-			this.optKnight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optKnight_CheckedChanged);
+			this.optKnight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optKnight_MouseClick);
 			// optBishop
 			this.optBishop.AccessibleDescription = resources.GetString("optBishop.AccessibleDescription");
 			this.optBishop.AccessibleName = resources.GetString("optBishop.AccessibleName");
@@ -81,7 +81,7 @@ namespace ChessPositionTrainer {
 			this.optBishop.Text = resources.GetString("optBishop.Text");
 			this.optBishop.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optBishop.TextAlign")));
 			this.optBishop.Visible = ((bool)(resources.GetObject("optBishop.Visible")));
-			this.optBishop.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optBishop_CheckedChanged);
+			this.optBishop.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optBishop_MouseClick);
 			// optRook
 			this.optRook.AccessibleDescription = resources.GetString("optRook.AccessibleDescription");
 			this.optRook.AccessibleName = resources.GetString("optRook.AccessibleName");
@@ -105,7 +105,7 @@ namespace ChessPositionTrainer {
 			this.optRook.Text = resources.GetString("optRook.Text");
 			this.optRook.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optRook.TextAlign")));
 			this.optRook.Visible = ((bool)(resources.GetObject("optRook.Visible")));
-			this.optRook.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optRook_CheckedChanged);
+			this.optRook.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optRook_MouseClick);
 			// optQueen
 			this.optQueen.AccessibleDescription = resources.GetString("optQueen.AccessibleDescription");
 			this.optQueen.AccessibleName = resources.GetString("optQueen.AccessibleName");
@@ -129,7 +129,7 @@ namespace ChessPositionTrainer {
 			this.optQueen.Text = resources.GetString("optQueen.Text");
 			this.optQueen.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("optQueen.TextAlign")));
 			this.optQueen.Visible = ((bool)(resources.GetObject("optQueen.Visible")));
-			this.optQueen.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optQueen_CheckedChanged);
+			this.optQueen.MouseClick += new System.Windows.Forms.MouseEventHandler(this.optQueen_MouseClick);
 			// PawnPromotion
 			this.AccessibleDescription = resources.GetString("$this.AccessibleDescription");
 			this.AccessibleName = resources.GetString("$this.AccessibleName");
@@ -159,19 +159,19 @@ namespace ChessPositionTrainer {
 			this.Text = resources.GetString("$this.Text");
 			this.ResumeLayout(false);
 		}
-		private void optKnight_CheckedChanged(object sender, System.EventArgs e) {
+		private void optKnight_MouseClick(object sender, System.EventArgs e) {
 			_udtPiece = ChessPositionTrainer.Utilities.enmPiece.Knight;
 			Close();
 		}
-		private void optBishop_CheckedChanged(object sender, System.EventArgs e) {
+		private void optBishop_MouseClick(object sender, System.EventArgs e) {
 			_udtPiece = ChessPositionTrainer.Utilities.enmPiece.Bishop;
 			Close();
 		}
-		private void optRook_CheckedChanged(object sender, System.EventArgs e) {
+		private void optRook_MouseClick(object sender, System.EventArgs e) {
 			_udtPiece = ChessPositionTrainer.Utilities.enmPiece.Rook;
 			Close();
 		}
-		private void optQueen_CheckedChanged(object sender, System.EventArgs e) {
+		private void optQueen_MouseClick(object sender, System.EventArgs e) {
 			_udtPiece = ChessPositionTrainer.Utilities.enmPiece.Queen;
 			Close();
 		}
