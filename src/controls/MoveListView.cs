@@ -151,15 +151,12 @@ namespace ChessPositionTrainer.controls
 			{
 				newMoveList.CurrentMoveNumber = 1;
 				newMoveList.CurrentColorToMove = enmColor.White;
-				do
+				Add(newMoveList.CurrentMove);
+				while(newMoveList.CurrentMove != newMoveList.GetLastMove())
 				{
-					Add(newMoveList.CurrentMove);
-					if(newMoveList.CurrentMove == newMoveList.GetLastMove())
-					{
-						break;
-					}
 					newMoveList.NavigateToNextMove();
-				} while(true);
+					Add(newMoveList.CurrentMove);
+				}
 			}
 		}
 
