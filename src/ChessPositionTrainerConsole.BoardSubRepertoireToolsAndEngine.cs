@@ -162,7 +162,7 @@ namespace ChessPositionTrainer
 													// The row text is matched with StartsWith, so text
 													// appended after the SAN in the list, such as an
 													// annotation, still matches.
-													if (lvMoves.Items[lvMoves.Items.Count - 1].SubItems[2].Text.StartsWith(arrCandidateMove[i].SANMove))
+													if (lvMoves.Items[lvMoves.Items.Count - 1].SubItems[1].Text.StartsWith(arrCandidateMove[i].SANMove))
 													{
 														_IgnorePromotion = true;
 														_coFen.Parse(arrCandidateMove[i].CurrentFENnotation);
@@ -183,7 +183,7 @@ namespace ChessPositionTrainer
 												arrCandidateMove = ((CandidateMoveManager)_arrbomCandidateMoveManager[_nActiveRepertoireIndex]).GetCandidateMovesLeadingToPosition(_objChessboard.ChessBoardGui.FenNotation);
 												for (int i = 0; i < arrCandidateMove.Length; i++)
 												{
-													if (lvMoves.Items[lvMoves.Items.Count - 1].SubItems[1].Text.StartsWith(arrCandidateMove[i].SANMove))
+													if (lvMoves.Items[lvMoves.Items.Count - 1].SubItems[2].Text.StartsWith(arrCandidateMove[i].SANMove))
 													{
 														_IgnorePromotion = true;
 														_coFen.Parse(arrCandidateMove[i].CurrentFENnotation);

@@ -300,6 +300,7 @@ namespace ChessPositionTrainer.Tests
 					{
 						// As the colour dialog behind the button sets it.
 						((Options)frmDialog).ChessboardWhiteSquareColor = Color.FromArgb(255, 0, 0);
+						((Options)frmDialog).HighlightLastMove = true;
 						MainWindow.Press(frmDialog, "btnOK");
 					}
 				});
@@ -318,6 +319,14 @@ namespace ChessPositionTrainer.Tests
 					}
 					Assert.True(bRed);
 				}
+
+				// The last move is framed, White's with Black to move and Black's with White to move.
+				Board.ChessBoardGui.Validation.Move(Pieces.WhiteKnight, "g1", "f3");
+				_coWindow.Pump(300);
+				Assert.Contains(" f3 f3", Board.ChessBoardGui.LayerNotation);
+				Board.ChessBoardGui.Validation.Move(Pieces.BlackKnight, "b8", "c6");
+				_coWindow.Pump(300);
+				Assert.Contains(" c6 c6", Board.ChessBoardGui.LayerNotation);
 
 				GlacialComponents.Controls.GlacialList lvCandidateMoves = _coWindow.Get<GlacialComponents.Controls.GlacialList>("lvCandidateMoves");
 				_coWindow.Click("menuMainExtraLanguageGerman");
