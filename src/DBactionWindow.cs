@@ -473,12 +473,12 @@ namespace ChessPositionTrainer
 					_bomSourceCandidateMoveManager.SaveCandidateMove(boOtherCandidateMovesToCurrentPosition, true);
 				}
 
-			// The set is keyed by the origin position of the deleted move, so only the first
-			// deleted move from a given origin goes on to check its resulting position.
-			if(!_visitedPositions.ContainsKey(strFENcode))
+			// The set is keyed by the resulting position of the deleted move, so each resulting
+			// position is checked once, whichever deleted move leads to it.
+			if(!_visitedPositions.ContainsKey(strResultingFENcode))
 			{
 				// Diese Position für das Löschen notieren
-				_visitedPositions.Add(strFENcode, strFENcode);
+				_visitedPositions.Add(strResultingFENcode, strResultingFENcode);
 
 				// Nachsehen, ob von der Zielposition noch andere Züge ausgehen
 				CandidateMove[] arrboOtherCandidateMovesLeadingToPosition = _bomSourceCandidateMoveManager.GetCandidateMovesLeadingToPosition(strResultingFENcode);
@@ -494,8 +494,11 @@ namespace ChessPositionTrainer
 							DeleteCandidateMoveAndFollowUps(arrboCandidateMoveToDelete[anz]);
 					// Die durch die Züge angelegte Zielposition löschen
 					Position boPositionToDelete = _bomSourcePositionManager.GetPosition(strResultingFENcode);
-					_bomSourcePositionManager.DeletePosition(boPositionToDelete.GUID, false);
-					_nPositions++;
+					if(boPositionToDelete != null)
+					{
+						_bomSourcePositionManager.DeletePosition(boPositionToDelete.GUID, false);
+						_nPositions++;
+					}
 				}
 			}
 		}
@@ -568,7 +571,6 @@ namespace ChessPositionTrainer
 			catch(System.Exception ex)
 			{
 				MessageBox.Show("An error occured while copying the moves: " + ex.Message, "Copying moves failed", MessageBoxButtons.OK);
-				_stateDBaction = enmState.Pending;
 			}
 		}
 
@@ -909,7 +911,6 @@ namespace ChessPositionTrainer
 			catch(System.Exception ex)
 			{
 				MessageBox.Show("An error occured while updating the moves and positions: " + ex.Message, "Copying moves failed", MessageBoxButtons.OK);
-				_stateDBaction = enmState.Pending;
 				return;
 			}
 		}
@@ -964,10 +965,11 @@ namespace ChessPositionTrainer
 								// Each child returns its backed-up value; a missing position
 								// returns double.MinValue.
 								double_CandidateMoveEvaluation = DoBackSolvingComputerEvaluation(boCandidateMove[anzCandidateMove].AfterMoveFENnotation, strLastFENs + boCandidateMove[anzCandidateMove].AfterMoveFENnotation);
-								// The first evaluated child is always taken. After that, a child
-								// replaces the best only if it is strictly better for the side to
-								// move, so ties keep the earlier move.
-								if(!boEvaluationSet || ComputerEvaluationIsBetter(double_CandidateMoveEvaluation, double_PositionBestEvaluation, boPosition.ColorToMove))
+								// The first evaluated child is always taken, and so is any child
+								// while the best is still a missing position's double.MinValue.
+								// After that, a child replaces the best only if it is strictly
+								// better for the side to move, so ties keep the earlier move.
+								if(!boEvaluationSet || double_PositionBestEvaluation == double.MinValue || ComputerEvaluationIsBetter(double_CandidateMoveEvaluation, double_PositionBestEvaluation, boPosition.ColorToMove))
 								{
 									double_PositionBestEvaluation = double_CandidateMoveEvaluation;
 									boEvaluationSet = true;
@@ -988,7 +990,6 @@ namespace ChessPositionTrainer
 			catch(System.Exception ex)
 			{
 				MessageBox.Show("An error occured while backsolving: " + ex.Message, "Backsolving failed", MessageBoxButtons.OK);
-				_stateDBaction = enmState.Pending;
 				return double.MinValue;
 			}
 		}
@@ -1048,7 +1049,6 @@ namespace ChessPositionTrainer
 			catch(System.Exception ex)
 			{
 				MessageBox.Show("An error occured while updating the moves and positions: " + ex.Message, "Copying moves failed", MessageBoxButtons.OK);
-				_stateDBaction = enmState.Pending;
 				return string.Empty;
 			}
 		}

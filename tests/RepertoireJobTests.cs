@@ -373,6 +373,8 @@ namespace ChessPositionTrainer.Tests
 			NewRepertoire("Italian");
 			Play("e4", "e5");
 			_coWindow.Click("menuMainSubRepertoireRestart");
+			Play("e4", "c5");
+			_coWindow.Click("menuMainSubRepertoireRestart");
 			Play("d4");
 			_coWindow.Click("menuMainSubRepertoireRestart");
 			GlacialList lv = List("lvCandidateMoves");
@@ -397,11 +399,13 @@ namespace ChessPositionTrainer.Tests
 			Assert.True(boE4.BestMove);
 			Assert.Equal("open game", boE4.Comment);
 
-			// Delete e4, which has a move after it: confirmed, then gone with its line.
+			// Delete e4, which has two replies after it: confirmed, then gone with both lines.
 			_coWindow.Answer = "Yes";
 			ContextMenuOn(lv, 1, 1, "menuCandidateMoveDelete");
 			Assert.Equal("d4", Assert.Single(StoredMoves("Italian", Consts.FEN_START_POSITION)).SANMove);
 			Assert.Null(StoredMoves("Italian", FEN_AFTER_E4));
+			Assert.Null(StoredPosition("Italian", FEN_AFTER_E4_E5));
+			Assert.Null(StoredPosition("Italian", "rnbqkbnr/pp1ppppp/8/2p5/4P3/8/PPPP1PPP/RNBQKBNR w KQkq c6"));
 			Assert.Single(lv.Items);
 		}
 

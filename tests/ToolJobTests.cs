@@ -408,11 +408,20 @@ namespace ChessPositionTrainer.Tests
 		[Fact]
 		public void MaintenanceRunsOnTheSubRepertoireAndTheLayoutIsReset()
 		{
-			NewRepertoire(null);
+			IChessboardGui igui = NewRepertoire(null);
+			// 1...c5 beside 1...e5, and only the position after c5 has a computer evaluation.
+			_coWindow.Click("menuMainMoveBackward");
+			igui.Validation.Move(Pieces.BlackPawn, "c7", "c5");
+			_coWindow.Pump(300);
+			PositionManager bomPositionManager = (PositionManager)_coWindow.Get<System.Collections.ArrayList>("_arrbomPositionManager")[0];
+			Position boPosition = bomPositionManager.GetPosition("rnbqkbnr/pp1ppppp/8/2p5/4P3/8/PPPP1PPP/RNBQKBNR w KQkq c6");
+			boPosition.ComputerEvaluation = -0.5;
+			bomPositionManager.SavePosition(boPosition, true);
 			_coWindow.Click("menuMainExtraFixPositionNotations");
 			_coWindow.Click("menuMainSubRepertoireRunBacksolvingComputer");
 			_coWindow.Click("menuMainSubRepertoireRunBacksolvingInformator");
 			Assert.Equal("e4", MovesIn(PathOf("Italian.xmc"), Consts.FEN_START_POSITION));
+			Assert.Equal(-0.5, StoredPosition(FEN_AFTER_E4).ComputerEvaluation);
 			Assert.True(_coWindow.Form.Enabled);
 
 			_coWindow.Click("menuMainViewPositionList");
