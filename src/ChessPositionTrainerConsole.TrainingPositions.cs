@@ -361,7 +361,8 @@ namespace ChessPositionTrainer
 											  strLastFENs + boCandidateMoves[nIndex].CurrentFENnotation,
 											  (Stack)stackPositions.Clone(),
 											  nOverallTrainingScore + objPosition.TrainingScore,
-											  ++nNumberOfMoves);
+											  nNumberOfMoves + 1);
+							stackPositions.Pop();
 						}
 						else
 						{	//do not add training score and do not search further
