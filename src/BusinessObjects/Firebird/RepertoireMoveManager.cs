@@ -133,8 +133,8 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
         
         public void CheckAndAddRepertoireMove(RepertoireMove boRepertoireMove, FbCommand cmd, bool checkExist)
         {
-            // Every exception is swallowed, including a missing parameter or a failed execute, so
-            // the caller gets no sign that a move was not added. isNew is also left unchanged.
+            // Every exception, including a missing parameter or a failed execute, goes on to the
+            // caller. isNew is left unchanged.
             try
             {
                 cmd.Parameters["@REPERTOIREMOVEGUID"].Value = boRepertoireMove.RepertoireMoveGUID;
@@ -162,6 +162,7 @@ namespace ChessPositionTrainer.BusinessObjects.Firebird
             }
             catch(Exception)
             {
+                throw;
             }
         }
     }

@@ -167,8 +167,7 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 		{
 
 			// The command must already hold every parameter named below, including @PLY and
-			// @CHECKEXIST; otherwise the lookup throws and the exception is swallowed by the empty
-			// catch.
+			// @CHECKEXIST; otherwise the lookup throws and the exception goes on to the caller.
 			try
 			{
 				cmd.Parameters["@REPERTOIREMOVEGUID"].Value = boRepertoireMove.RepertoireMoveGUID;
@@ -190,12 +189,13 @@ namespace ChessPositionTrainer.ObjectModel.BusinessObjects
 				else
 					cmd.Parameters["@CHECKEXIST"].Value = 0;
 
-				// Any database error during this call is swallowed, so during a bulk insert a
-				// failed move is silently skipped.
+				// Any database error during this call goes on to the caller, so a bulk insert
+				// does not go on as if the move were stored.
 				cmd.ExecuteNonQuery();
 			}
 			catch (Exception )
 			{
+				throw;
 			}
 
 
