@@ -364,8 +364,13 @@ namespace ChessPositionTrainer
 					statusBar1.Text = "Import sub-repertoire";
 					_threadInsertIntoDatabase = new Thread(new ThreadStart(InsertPositionsAndMovesIntoDatabase));
 
-					_stateInsertingIntoDatabase = Utilities.enmState.Active;
-					_threadInsertIntoDatabase.Start();
+					// A stop click or a failure while parsing leaves the parsed data out of the
+					// database.
+					if (!this.abortImport)
+					{
+						_stateInsertingIntoDatabase = Utilities.enmState.Active;
+						_threadInsertIntoDatabase.Start();
+					}
 
 					while (_stateInsertingIntoDatabase == Utilities.enmState.Active && !this.abortImport)
 					{
@@ -419,12 +424,14 @@ namespace ChessPositionTrainer
 					}
 				}
 				// Setting Pending ends the wait loop in StartImport. The catch sets it too, so
-				// that loop cannot wait forever after a failure.
+				// that loop cannot wait forever after a failure, and abortImport keeps the
+				// partly parsed data out of the database.
 				_stateParsing = Utilities.enmState.Pending;
 			}
 			catch (Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show("An error occured while import the sub-repertoire: " + ex.Message, "Import failed", MessageBoxButtons.OK);
+				this.abortImport = true;
 				_stateParsing = Utilities.enmState.Pending;
 			}
 		}
@@ -523,6 +530,8 @@ namespace ChessPositionTrainer
 			catch (Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show("An error occured while updating the moves and positions: " + ex.Message, "Copying moves failed", MessageBoxButtons.OK);
+				// This ends the walk and keeps the partly parsed data out of the database.
+				this.abortImport = true;
 				_stateParsing = Utilities.enmState.Pending;
 			}
 		}
@@ -535,215 +544,231 @@ namespace ChessPositionTrainer
 			FbCommand svCmdAddRepertoirePositionAndMove = null;
 			RepertoirePositionManager bomRepertoirePositionManager = new RepertoirePositionManager();
 
-			// First start database transaction
-			DatabaseHelper.BeginTransaction();
-
-			// Save all moves
-			// this optimizes so checking only must be done on primary key (repertoire_move_guid)
-			// otherwhise to move must be checked: 1 black and 1 white move can lead to the same position:
-			// so the same position and black move guids will occur twice, the primary key is 
-			// repertoire_move_guid == fk_repertoire_position_before_guid + fk_repertoire_position_after_guid
-			// 
-			// Since there can only be used one transaction, two FbCommands must be instantiated
-			// otherwise: command and data reader must be closed
-			svCmdAddRepertoirePosition = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITION");
-			svCmdAddRepertoirePosition.CommandType = CommandType.StoredProcedure;
-			svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid).Value = _gidRepertoire;
-			svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
-			svCmdAddRepertoirePosition.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
-			svCmdAddRepertoirePosition.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
-			svCmdAddRepertoirePosition.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
-			svCmdAddRepertoirePosition.Parameters.Add("@TODO", FbDbType.SmallInt);
-			svCmdAddRepertoirePosition.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
-			svCmdAddRepertoirePosition.Parameters.Add("@COMMENT", FbDbType.VarChar);
-			svCmdAddRepertoirePosition.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
-			svCmdAddRepertoirePosition.Parameters.Add("@LABLE", FbDbType.VarChar);
-			svCmdAddRepertoirePosition.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
-			svCmdAddRepertoirePosition.Parameters.Add("@FEN", FbDbType.Char);
-			svCmdAddRepertoirePosition.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
-
-			svCmdCheckAndAddRepertoireMove = DatabaseHelper.GetCommand("CHECKANDADDREPERTOIREMOVE");
-			svCmdCheckAndAddRepertoireMove.CommandType = CommandType.StoredProcedure;
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREPOSITIONBEFOREGUID", FbDbType.Guid);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@SAN", FbDbType.Char);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@RANK", FbDbType.SmallInt);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@PLY", FbDbType.SmallInt);
-			svCmdCheckAndAddRepertoireMove.Parameters.Add("@CHECKEXIST", FbDbType.SmallInt);
-
-			svCmdAddRepertoirePositionAndMove = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITIONANDMOVE");
-			svCmdAddRepertoirePositionAndMove.CommandType = CommandType.StoredProcedure;
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@TODO", FbDbType.SmallInt);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@LABLE", FbDbType.VarChar);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@FEN", FbDbType.Char);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@SAN", FbDbType.Char);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@COMMENTMOVE", FbDbType.VarChar);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@RANK", FbDbType.SmallInt);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
-			svCmdAddRepertoirePositionAndMove.Parameters.Add("@PLY", FbDbType.SmallInt);
-
-			RepertoireMove oboRepertoireMove;
-			RepertoirePosition oboRepertoirePosition;
-			ImportMove oboMove;
-			ImportPosition oboPosition;
-			Guid gidLastPositionId;
-			int nCounter = 0;
-
-			statusBar1.Text = GetLocalization("Info.InsertingWhitePositions");
-
-			// White positions
-			ICollection svWhitePositions = _whitePositions.Values;
-			// White positions go first so each one holds its database id before the black moves
-			// below read oboPosition.PositionId for their target.
-			foreach (ImportPosition whitePosition in svWhitePositions)
+			try
 			{
-				// First insert position and check if exists else correct position position and move 
-				// so then the parameter values for stored procedure are the correct position guids
-				oboRepertoirePosition = bomRepertoirePositionManager.NewRepertoirePosition(whitePosition.Fen, _gidRepertoire, enmColor.White);
+				// First start database transaction
+				DatabaseHelper.BeginTransaction();
 
-				gidLastPositionId = whitePosition.PositionId;
+				// Save all moves
+				// this optimizes so checking only must be done on primary key (repertoire_move_guid)
+				// otherwhise to move must be checked: 1 black and 1 white move can lead to the same position:
+				// so the same position and black move guids will occur twice, the primary key is 
+				// repertoire_move_guid == fk_repertoire_position_before_guid + fk_repertoire_position_after_guid
+				// 
+				// Since there can only be used one transaction, two FbCommands must be instantiated
+				// otherwise: command and data reader must be closed
+				svCmdAddRepertoirePosition = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITION");
+				svCmdAddRepertoirePosition.CommandType = CommandType.StoredProcedure;
+				svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid).Value = _gidRepertoire;
+				svCmdAddRepertoirePosition.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
+				svCmdAddRepertoirePosition.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
+				svCmdAddRepertoirePosition.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
+				svCmdAddRepertoirePosition.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
+				svCmdAddRepertoirePosition.Parameters.Add("@TODO", FbDbType.SmallInt);
+				svCmdAddRepertoirePosition.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
+				svCmdAddRepertoirePosition.Parameters.Add("@COMMENT", FbDbType.VarChar);
+				svCmdAddRepertoirePosition.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
+				svCmdAddRepertoirePosition.Parameters.Add("@LABLE", FbDbType.VarChar);
+				svCmdAddRepertoirePosition.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
+				svCmdAddRepertoirePosition.Parameters.Add("@FEN", FbDbType.Char);
+				svCmdAddRepertoirePosition.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
 
-				whitePosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePosition(oboRepertoirePosition, svCmdAddRepertoirePosition);
-				// NewPosition is true when the returned id differs from the one held before the
-				// call. The move steps below use it to choose the third argument of
-				// CheckAndAddRepertoireMove.
-				whitePosition.NewPosition = (whitePosition.PositionId != gidLastPositionId);
+				svCmdCheckAndAddRepertoireMove = DatabaseHelper.GetCommand("CHECKANDADDREPERTOIREMOVE");
+				svCmdCheckAndAddRepertoireMove.CommandType = CommandType.StoredProcedure;
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREPOSITIONBEFOREGUID", FbDbType.Guid);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@SAN", FbDbType.Char);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@RANK", FbDbType.SmallInt);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@PLY", FbDbType.SmallInt);
+				svCmdCheckAndAddRepertoireMove.Parameters.Add("@CHECKEXIST", FbDbType.SmallInt);
 
-				oboRepertoirePosition.Comment = whitePosition.Comment;
-				oboRepertoirePosition.PositionEvaluation = whitePosition.Evaluation;
-				nCounter++;
-			}
+				svCmdAddRepertoirePositionAndMove = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITIONANDMOVE");
+				svCmdAddRepertoirePositionAndMove.CommandType = CommandType.StoredProcedure;
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@TODO", FbDbType.SmallInt);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@LABLE", FbDbType.VarChar);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@FEN", FbDbType.Char);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@SAN", FbDbType.Char);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@COMMENTMOVE", FbDbType.VarChar);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@RANK", FbDbType.SmallInt);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
+				svCmdAddRepertoirePositionAndMove.Parameters.Add("@PLY", FbDbType.SmallInt);
 
-			statusBar1.Text = GetLocalization("Info.InsertingBlackPositions");
+				RepertoireMove oboRepertoireMove;
+				RepertoirePosition oboRepertoirePosition;
+				ImportMove oboMove;
+				ImportPosition oboPosition;
+				Guid gidLastPositionId;
+				int nCounter = 0;
 
-			// Black positions
-			ICollection svBlackPositions = _blackPositions.Values;
-			foreach (ImportPosition blackPosition in svBlackPositions)
-			{
-				if (_stateInsertingIntoDatabase == Utilities.enmState.Active)
+				this.Invoke(new MethodInvoker(delegate { statusBar1.Text = GetLocalization("Info.InsertingWhitePositions"); }));
+
+				// White positions
+				ICollection svWhitePositions = _whitePositions.Values;
+				// White positions go first so each one holds its database id before the black moves
+				// below read oboPosition.PositionId for their target.
+				foreach (ImportPosition whitePosition in svWhitePositions)
 				{
-					oboRepertoirePosition = bomRepertoirePositionManager.NewRepertoirePosition(blackPosition.Fen, _gidRepertoire, enmColor.Black);
-					oboRepertoirePosition.Comment = blackPosition.Comment;
-					oboRepertoirePosition.PositionEvaluation = blackPosition.Evaluation;
+					// First insert position and check if exists else correct position position and move 
+					// so then the parameter values for stored procedure are the correct position guids
+					oboRepertoirePosition = bomRepertoirePositionManager.NewRepertoirePosition(whitePosition.Fen, _gidRepertoire, enmColor.White);
 
-					gidLastPositionId = blackPosition.PositionId;
+					gidLastPositionId = whitePosition.PositionId;
 
-					nNumberOfMoves = blackPosition.GetNumberOfMoves();
-					// The first move of a black position is stored in the same stored procedure
-					// call as the position. Moves from index 1 on are stored one at a time in the
-					// loop below.
-					if (nNumberOfMoves > 0)
-					{
-                        // First to insert position and move at the same time, rest of the moves singles
-                        // now check for possible transposition of position synchronizing with white!!!
-						oboMove = blackPosition.GetMove(0);
-						// Every black move's FenAfter must be a key in _whitePositions; otherwise
-						// the cast yields null and reading PositionId throws.
-						oboPosition = (ImportPosition)_whitePositions[oboMove.FenAfter];
-						oboRepertoireMove = RepertoireMoveManager.NewRepertoireMove(_gidRepertoire, blackPosition.PositionId, oboPosition.PositionId, oboMove.San, 0, true);
-						oboRepertoireMove.Ply = oboMove.Ply;
-						oboRepertoireMove.Comment = oboMove.Comment;
-						oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
+					whitePosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePosition(oboRepertoirePosition, svCmdAddRepertoirePosition);
+					// NewPosition is true when the returned id differs from the one held before the
+					// call. The move steps below use it to choose the third argument of
+					// CheckAndAddRepertoireMove.
+					whitePosition.NewPosition = (whitePosition.PositionId != gidLastPositionId);
 
-						blackPosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePositionAndMove(oboRepertoirePosition, oboRepertoireMove, svCmdAddRepertoirePositionAndMove);
-					}
-					else
-					{
-						blackPosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePosition(oboRepertoirePosition, svCmdAddRepertoirePosition);
-					}
-					blackPosition.NewPosition = (blackPosition.PositionId != gidLastPositionId);
-
+					oboRepertoirePosition.Comment = whitePosition.Comment;
+					oboRepertoirePosition.PositionEvaluation = whitePosition.Evaluation;
 					nCounter++;
 				}
 
-				for (int nIndex = 1; nIndex < nNumberOfMoves; nIndex++)
+				this.Invoke(new MethodInvoker(delegate { statusBar1.Text = GetLocalization("Info.InsertingBlackPositions"); }));
+
+				// Black positions
+				ICollection svBlackPositions = _blackPositions.Values;
+				foreach (ImportPosition blackPosition in svBlackPositions)
 				{
 					if (_stateInsertingIntoDatabase == Utilities.enmState.Active)
 					{
-						oboMove = blackPosition.GetMove(nIndex);
-						oboPosition = (ImportPosition)_whitePositions[oboMove.FenAfter];
-						oboRepertoireMove = RepertoireMoveManager.NewRepertoireMove(_gidRepertoire, blackPosition.PositionId, oboPosition.PositionId, oboMove.San, 0, true);
-						oboRepertoireMove.Ply = oboMove.Ply;
-						oboRepertoireMove.Comment = oboMove.Comment;
-						oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
+						oboRepertoirePosition = bomRepertoirePositionManager.NewRepertoirePosition(blackPosition.Fen, _gidRepertoire, enmColor.Black);
+						oboRepertoirePosition.Comment = blackPosition.Comment;
+						oboRepertoirePosition.PositionEvaluation = blackPosition.Evaluation;
 
-						// When position is new, then move is new too, 
-						// else if position is in database then move could be in database too
+						gidLastPositionId = blackPosition.PositionId;
 
-						// to speed up database; retrieving white move is not necessary, because it will be added or checked later
-						if (blackPosition.NewPosition || oboPosition.NewPosition)
+						nNumberOfMoves = blackPosition.GetNumberOfMoves();
+						// The first move of a black position is stored in the same stored procedure
+						// call as the position. Moves from index 1 on are stored one at a time in the
+						// loop below.
+						if (nNumberOfMoves > 0)
 						{
-							RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, false);
+	                        // First to insert position and move at the same time, rest of the moves singles
+	                        // now check for possible transposition of position synchronizing with white!!!
+							oboMove = blackPosition.GetMove(0);
+							// Every black move's FenAfter must be a key in _whitePositions; otherwise
+							// the cast yields null and reading PositionId throws.
+							oboPosition = (ImportPosition)_whitePositions[oboMove.FenAfter];
+							oboRepertoireMove = RepertoireMoveManager.NewRepertoireMove(_gidRepertoire, blackPosition.PositionId, oboPosition.PositionId, oboMove.San, 0, true);
+							oboRepertoireMove.Ply = oboMove.Ply;
+							oboRepertoireMove.Comment = oboMove.Comment;
+							oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
+
+							blackPosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePositionAndMove(oboRepertoirePosition, oboRepertoireMove, svCmdAddRepertoirePositionAndMove);
 						}
 						else
 						{
-							RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, true);
+							blackPosition.PositionId = bomRepertoirePositionManager.CheckAndAddRepertoirePosition(oboRepertoirePosition, svCmdAddRepertoirePosition);
 						}
-					}
-				}
-			}
-
-			nCounter = 0;
-			statusBar1.Text = GetLocalization("Info.InsertingWhiteMoves");
-
-			// White moves
-			foreach (ImportPosition whitePosition in svWhitePositions)
-			{
-				// White moves come last because their targets are black positions, whose ids are
-				// only final after the black loop.
-				for (int valueIndex = 0; valueIndex < whitePosition.GetNumberOfMoves(); valueIndex++)
-				{
-					if (_stateInsertingIntoDatabase == Utilities.enmState.Active)
-					{
-						oboMove = whitePosition.GetMove(valueIndex);
-						// Every white move's FenAfter must be a key in _blackPositions; otherwise
-						// reading PositionId throws.
-						oboPosition = (ImportPosition)_blackPositions[oboMove.FenAfter];
-						oboRepertoireMove = RepertoireMoveManager.NewRepertoireMove(_gidRepertoire, whitePosition.PositionId, oboPosition.PositionId, oboMove.San, 0, true);
-						oboRepertoireMove.Ply = oboMove.Ply;
-						oboRepertoireMove.Comment = oboMove.Comment;
-						oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
-
-						// When position is new, then move is new too, 
-						// else if position is in database then move could be in database too
-						if (whitePosition.NewPosition || oboPosition.NewPosition)
-						{
-							RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, false);
-						}
-						else
-						{
-							RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, true);
-						}
+						blackPosition.NewPosition = (blackPosition.PositionId != gidLastPositionId);
 
 						nCounter++;
 					}
+
+					for (int nIndex = 1; nIndex < nNumberOfMoves; nIndex++)
+					{
+						if (_stateInsertingIntoDatabase == Utilities.enmState.Active)
+						{
+							oboMove = blackPosition.GetMove(nIndex);
+							oboPosition = (ImportPosition)_whitePositions[oboMove.FenAfter];
+							oboRepertoireMove = RepertoireMoveManager.NewRepertoireMove(_gidRepertoire, blackPosition.PositionId, oboPosition.PositionId, oboMove.San, 0, true);
+							oboRepertoireMove.Ply = oboMove.Ply;
+							oboRepertoireMove.Comment = oboMove.Comment;
+							oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
+
+							// When position is new, then move is new too, 
+							// else if position is in database then move could be in database too
+
+							// to speed up database; retrieving white move is not necessary, because it will be added or checked later
+							if (blackPosition.NewPosition || oboPosition.NewPosition)
+							{
+								RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, false);
+							}
+							else
+							{
+								RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, true);
+							}
+						}
+					}
 				}
+
+				nCounter = 0;
+				this.Invoke(new MethodInvoker(delegate { statusBar1.Text = GetLocalization("Info.InsertingWhiteMoves"); }));
+
+				// White moves
+				foreach (ImportPosition whitePosition in svWhitePositions)
+				{
+					// White moves come last because their targets are black positions, whose ids are
+					// only final after the black loop.
+					for (int valueIndex = 0; valueIndex < whitePosition.GetNumberOfMoves(); valueIndex++)
+					{
+						if (_stateInsertingIntoDatabase == Utilities.enmState.Active)
+						{
+							oboMove = whitePosition.GetMove(valueIndex);
+							// Every white move's FenAfter must be a key in _blackPositions; otherwise
+							// reading PositionId throws.
+							oboPosition = (ImportPosition)_blackPositions[oboMove.FenAfter];
+							oboRepertoireMove = RepertoireMoveManager.NewRepertoireMove(_gidRepertoire, whitePosition.PositionId, oboPosition.PositionId, oboMove.San, 0, true);
+							oboRepertoireMove.Ply = oboMove.Ply;
+							oboRepertoireMove.Comment = oboMove.Comment;
+							oboRepertoireMove.MoveEvaluation = oboMove.Evaluation;
+
+							// When position is new, then move is new too, 
+							// else if position is in database then move could be in database too
+							if (whitePosition.NewPosition || oboPosition.NewPosition)
+							{
+								RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, false);
+							}
+							else
+							{
+								RepertoireMoveManager.CheckAndAddRepertoireMove(oboRepertoireMove, svCmdCheckAndAddRepertoireMove, true);
+							}
+
+							nCounter++;
+						}
+					}
+				}
+
+				this.Invoke(new MethodInvoker(delegate { statusBar1.Text = GetLocalization("Info.CommittingInserts"); }));
+
+				DatabaseHelper.Commit();
+
+				// Pending is what releases the wait loop in StartImport and lets it report success.
+				_stateInsertingIntoDatabase = Utilities.enmState.Pending;
 			}
-
-			statusBar1.Text = GetLocalization("Info.CommittingInserts");
-
-			DatabaseHelper.Commit();
-
-			// Pending is what releases the wait loop in StartImport and lets it report success.
-			_stateInsertingIntoDatabase = Utilities.enmState.Pending;
+			catch (Exception ex)
+			{
+				// A failure, or a stop click that aborts this thread, rolls the open transaction
+				// back. Cancel and abortImport end the wait in StartImport and report the import as
+				// aborted; only a failure is shown.
+				DatabaseHelper.Rollback();
+				if (!(ex is ThreadAbortException))
+				{
+					System.Windows.Forms.MessageBox.Show("An error occured while inserting the sub-repertoire: " + ex.Message, "Import failed", MessageBoxButtons.OK);
+				}
+				this.abortImport = true;
+				_stateInsertingIntoDatabase = Utilities.enmState.Cancel;
+			}
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
