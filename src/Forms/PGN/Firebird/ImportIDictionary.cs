@@ -414,6 +414,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
             this._positionStack.Push(this._strCurrentFEN);
             this._positionStack.Push(this._strFENbeforeLastMove);
             this._currentMovesStack.Push(this._nCurrentMoves);
+            this._strCurrentFEN = this._strFENbeforeLastMove;
             this.SetFENnotation(this._strFENbeforeLastMove); // for taking back move
             this.lastState = iParser.State;
             this.depth++;
@@ -557,11 +558,11 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                         {
                             if (this._beforeLastMoveColor == enmColor.White)
                             {
-                                ((ImportPosition)this._whitePositions[this._strCurrentFEN]).UpdateMoveComment(this._lastMoveSan, this._nCurrentMoves, iParser.Value);
+                                ((ImportPosition)this._whitePositions[this._strFENbeforeLastMove]).UpdateMoveComment(this._lastMoveSan, this._nCurrentMoves, iParser.Value);
                             }
                             else
                             {
-                                ((ImportPosition)this._blackPositions[this._strCurrentFEN]).UpdateMoveComment(this._lastMoveSan, this._nCurrentMoves, iParser.Value);
+                                ((ImportPosition)this._blackPositions[this._strFENbeforeLastMove]).UpdateMoveComment(this._lastMoveSan, this._nCurrentMoves, iParser.Value);
                             }
                         }
                     }
@@ -585,7 +586,7 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                 this.lastState = iParser.State;
                 int nagValue = TypConvert.ConvertToInt(iParser.Value);
 
-                if (this._udtParsingStatus != enmParsingStatus.OK && this._udtParsingStatus == enmParsingStatus.OK && this._udtImportMode == enmImportMode.CopyMoves && this._bCheckGame && !this._bAbort && (this.depth == 0 || !this._bSkipVariation))
+                if (this._udtParsingStatus == enmParsingStatus.OK && this._udtImportMode == enmImportMode.CopyMoves && this._bCheckGame && !this._bAbort && (this.depth == 0 || !this._bSkipVariation))
                 {
                     if (this._nCurrentMoves < this._nImportMaxMoves)
                     {
@@ -619,11 +620,11 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                             {
                                 if (this._beforeLastMoveColor == enmColor.White)
                                 {
-                                    ((ImportPosition)this._whitePositions[this._strCurrentFEN]).UpdateMoveEvaluation(this._lastMoveSan, this._nCurrentMoves, strNagString);
+                                    ((ImportPosition)this._whitePositions[this._strFENbeforeLastMove]).UpdateMoveEvaluation(this._lastMoveSan, this._nCurrentMoves, strNagString);
                                 }
                                 else
                                 {
-                                    ((ImportPosition)this._blackPositions[this._strCurrentFEN]).UpdateMoveEvaluation(this._lastMoveSan, this._nCurrentMoves, strNagString);
+                                    ((ImportPosition)this._blackPositions[this._strFENbeforeLastMove]).UpdateMoveEvaluation(this._lastMoveSan, this._nCurrentMoves, strNagString);
                                 }
                             }
                         }
@@ -743,10 +744,10 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                             if (strNagString != String.Empty && this._lastMoveSan != String.Empty)
                             {
                                 // Position assessments are only stored when the last move was
-                                // White's.
+                                // White's, on the position after it, which has Black to move.
                                 if (this._beforeLastMoveColor == enmColor.White)
                                 {
-                                    ((ImportPosition)this._whitePositions[this._strCurrentFEN]).Evaluation = strNagString;
+                                    ((ImportPosition)this._blackPositions[this._strCurrentFEN]).Evaluation = strNagString;
                                 }
                             }
                         }
@@ -761,7 +762,8 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
 
         /// <summary>
         /// At game end, the result becomes the evaluation of the last main-line position. The
-        /// colour of the last main-line move picks the table.
+        /// colour of the last main-line move picks the table: after White's move the position has
+        /// Black to move.
         /// </summary>
         public void EndMarker(IGameParser iParser)
         {
@@ -769,11 +771,11 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
             {
                 if (this._lastColorOfMainLine == enmColor.White)
                 {
-                    ((ImportPosition)this._whitePositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
+                    ((ImportPosition)this._blackPositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
                 }
                 else
                 {
-                    ((ImportPosition)this._blackPositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
+                    ((ImportPosition)this._whitePositions[this._lastFenOfMainLine]).Evaluation = this._strGameResult;
                 }
             }
         }
@@ -1158,6 +1160,8 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
                 {
                     this.boImportRepertoire[i] = new ImportRepertoire(boRepertoires[i]);
                 }
+                // One check flag per repertoire, set again by NewGame for each game.
+                this._bCheckRepertoire = new bool[boRepertoires.Length];
 
                 if (this._udtImportMode == enmImportMode.UpdateTrainingScores)
                 {
@@ -1319,221 +1323,244 @@ namespace ChessPositionTrainer.Forms.PGN.Firebird
         /// <summary>
         /// All inserts run in one transaction, and the order matters. White positions first get
         /// their IDs. Black positions follow, with their first move, which needs those White IDs.
-        /// Then come the remaining Black moves, then White moves, which need the Black IDs. An
-        /// abort before Commit leaves the transaction uncommitted.
+        /// Then come the remaining Black moves, then White moves, which need the Black IDs. A
+        /// failure or an abort before Commit rolls the transaction back.
         /// </summary>
         public void InsertPositionsAndMovesIntoDatabase()
         {
             DateTime dtStart = DateTime.Now;
-            DatabaseHelper.BeginTransaction();
-
-            // Each command is built once with its parameter list and reused for every row. The
-            // managers fill the values, and the names must match the stored procedures.
-            this._cmdPosition = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITION");
-            this._cmdPosition.CommandType = CommandType.StoredProcedure;
-            this._cmdPosition.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
-            this._cmdPosition.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
-            this._cmdPosition.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
-            this._cmdPosition.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
-            this._cmdPosition.Parameters.Add("@TODO", FbDbType.SmallInt);
-            this._cmdPosition.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
-            this._cmdPosition.Parameters.Add("@COMMENT", FbDbType.VarChar);
-            this._cmdPosition.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
-            this._cmdPosition.Parameters.Add("@LABLE", FbDbType.VarChar);
-            this._cmdPosition.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
-            this._cmdPosition.Parameters.Add("@FEN", FbDbType.Char);
-            this._cmdPosition.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
-
-            this._cmdMove = DatabaseHelper.GetCommand("CHECKANDADDREPERTOIREMOVE");
-            this._cmdMove.CommandType = CommandType.StoredProcedure;
-            this._cmdMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
-            this._cmdMove.Parameters.Add("@REPERTOIREPOSITIONBEFOREGUID", FbDbType.Guid);
-            this._cmdMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
-            this._cmdMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
-            this._cmdMove.Parameters.Add("@SAN", FbDbType.Char);
-            this._cmdMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
-            this._cmdMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
-            this._cmdMove.Parameters.Add("@RANK", FbDbType.SmallInt);
-            this._cmdMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
-            this._cmdMove.Parameters.Add("@PLY", FbDbType.SmallInt);
-            this._cmdMove.Parameters.Add("@CHECKEXIST", FbDbType.SmallInt);
-
-            this._cmdPositionAndMove = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITIONANDMOVE");
-            this._cmdPositionAndMove.CommandType = CommandType.StoredProcedure;
-            this._cmdPositionAndMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
-            this._cmdPositionAndMove.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
-            this._cmdPositionAndMove.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
-            this._cmdPositionAndMove.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
-            this._cmdPositionAndMove.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
-            this._cmdPositionAndMove.Parameters.Add("@TODO", FbDbType.SmallInt);
-            this._cmdPositionAndMove.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
-            this._cmdPositionAndMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
-            this._cmdPositionAndMove.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
-            this._cmdPositionAndMove.Parameters.Add("@LABLE", FbDbType.VarChar);
-            this._cmdPositionAndMove.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
-            this._cmdPositionAndMove.Parameters.Add("@FEN", FbDbType.Char);
-            this._cmdPositionAndMove.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
-            this._cmdPositionAndMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
-            this._cmdPositionAndMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
-            this._cmdPositionAndMove.Parameters.Add("@SAN", FbDbType.Char);
-            this._cmdPositionAndMove.Parameters.Add("@COMMENTMOVE", FbDbType.VarChar);
-            this._cmdPositionAndMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
-            this._cmdPositionAndMove.Parameters.Add("@RANK", FbDbType.SmallInt);
-            this._cmdPositionAndMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
-            this._cmdPositionAndMove.Parameters.Add("@PLY", FbDbType.SmallInt);
-
-            DateTime dtStartInsertPositions = DateTime.Now;
-
-            this._insertCounter = 0;
-            this.lblPatient.Text = this.GetLocalization("Info.InsertingWhitePositions");
-            this.progBar.Maximum = this._whitePositions.Count;
-            ICollection wpIC = this._whitePositions.Values;
-            foreach (ImportPosition tempPos in wpIC)
+            try
             {
-                RepertoirePosition repTemp = this.bomPositionManager.NewRepertoirePosition(tempPos.Fen, this._gidRepertoire, enmColor.White);
-                Guid gidTemp = tempPos.PositionId;
-                // Returns the existing or the new ID. An ID that differs from the one held
-                // beforehand marks the position as new, which lets later move inserts skip the
-                // existence check.
-                tempPos.PositionId = this.bomPositionManager.CheckAndAddRepertoirePosition(repTemp, this._cmdPosition);
-                if (tempPos.PositionId != gidTemp)
+                DatabaseHelper.BeginTransaction();
+
+                // Each command is built once with its parameter list and reused for every row. The
+                // managers fill the values, and the names must match the stored procedures.
+                this._cmdPosition = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITION");
+                this._cmdPosition.CommandType = CommandType.StoredProcedure;
+                this._cmdPosition.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
+                this._cmdPosition.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
+                this._cmdPosition.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
+                this._cmdPosition.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
+                this._cmdPosition.Parameters.Add("@TODO", FbDbType.SmallInt);
+                this._cmdPosition.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
+                this._cmdPosition.Parameters.Add("@COMMENT", FbDbType.VarChar);
+                this._cmdPosition.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
+                this._cmdPosition.Parameters.Add("@LABLE", FbDbType.VarChar);
+                this._cmdPosition.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
+                this._cmdPosition.Parameters.Add("@FEN", FbDbType.Char);
+                this._cmdPosition.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
+
+                this._cmdMove = DatabaseHelper.GetCommand("CHECKANDADDREPERTOIREMOVE");
+                this._cmdMove.CommandType = CommandType.StoredProcedure;
+                this._cmdMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
+                this._cmdMove.Parameters.Add("@REPERTOIREPOSITIONBEFOREGUID", FbDbType.Guid);
+                this._cmdMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
+                this._cmdMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
+                this._cmdMove.Parameters.Add("@SAN", FbDbType.Char);
+                this._cmdMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
+                this._cmdMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
+                this._cmdMove.Parameters.Add("@RANK", FbDbType.SmallInt);
+                this._cmdMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
+                this._cmdMove.Parameters.Add("@PLY", FbDbType.SmallInt);
+                this._cmdMove.Parameters.Add("@CHECKEXIST", FbDbType.SmallInt);
+
+                this._cmdPositionAndMove = DatabaseHelper.GetCommand("ADDREPERTOIREPOSITIONANDMOVE");
+                this._cmdPositionAndMove.CommandType = CommandType.StoredProcedure;
+                this._cmdPositionAndMove.Parameters.Add("@REPERTOIREGUID", FbDbType.Guid);
+                this._cmdPositionAndMove.Parameters.Add("@REPERTOIREPOSITIONGUID", FbDbType.Guid);
+                this._cmdPositionAndMove.Parameters.Add("@TRAININGRESULTS", FbDbType.Char);
+                this._cmdPositionAndMove.Parameters.Add("@FORTRAINING", FbDbType.SmallInt);
+                this._cmdPositionAndMove.Parameters.Add("@POSITIONEVALUATION", FbDbType.Char);
+                this._cmdPositionAndMove.Parameters.Add("@TODO", FbDbType.SmallInt);
+                this._cmdPositionAndMove.Parameters.Add("@COLORTOMOVE", FbDbType.SmallInt);
+                this._cmdPositionAndMove.Parameters.Add("@COMMENT", FbDbType.VarChar);
+                this._cmdPositionAndMove.Parameters.Add("@TRAININGSCORE", FbDbType.SmallInt);
+                this._cmdPositionAndMove.Parameters.Add("@LABLE", FbDbType.VarChar);
+                this._cmdPositionAndMove.Parameters.Add("@COMPUTEREVALUATION", FbDbType.Float);
+                this._cmdPositionAndMove.Parameters.Add("@FEN", FbDbType.Char);
+                this._cmdPositionAndMove.Parameters.Add("@TRAININGLASTDATE", FbDbType.Date);
+                this._cmdPositionAndMove.Parameters.Add("@REPERTOIREMOVEGUID", FbDbType.Guid);
+                this._cmdPositionAndMove.Parameters.Add("@REPERTOIREPOSITIONAFTERGUID", FbDbType.Guid);
+                this._cmdPositionAndMove.Parameters.Add("@SAN", FbDbType.Char);
+                this._cmdPositionAndMove.Parameters.Add("@COMMENTMOVE", FbDbType.VarChar);
+                this._cmdPositionAndMove.Parameters.Add("@MOVEEVALUATION", FbDbType.VarChar);
+                this._cmdPositionAndMove.Parameters.Add("@RANK", FbDbType.SmallInt);
+                this._cmdPositionAndMove.Parameters.Add("@BESTMOVE", FbDbType.SmallInt);
+                this._cmdPositionAndMove.Parameters.Add("@PLY", FbDbType.SmallInt);
+
+                DateTime dtStartInsertPositions = DateTime.Now;
+
+                this._insertCounter = 0;
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    tempPos.NewPosition = true;
-                }
-                else
+                    this.lblPatient.Text = this.GetLocalization("Info.InsertingWhitePositions");
+                    this.progBar.Maximum = this._whitePositions.Count;
+                }));
+                ICollection wpIC = this._whitePositions.Values;
+                foreach (ImportPosition tempPos in wpIC)
                 {
-                    tempPos.NewPosition = false;
-                }
-
-                repTemp.Comment = tempPos.Comment;
-                repTemp.PositionEvaluation = tempPos.Evaluation;
-                this._insertCounter++;
-            }
-            this.tsInsertWhitePosition = DateTime.Now.Subtract(dtStartInsertPositions);
-
-            dtStartInsertPositions = DateTime.Now;
-            this._insertCounter = 0;
-            RepertoireMove repTempMove;
-            ImportMove impMoveTemp;
-            ImportPosition impPosTemp;
-            int i;
-            int j;
-
-            this.lblPatient.Text = this.GetLocalization("Info.InsertingBlackPositions");
-            this.progBar.Maximum = this._blackPositions.Count;
-
-            ICollection bpIC = this._blackPositions.Values;
-            foreach (ImportPosition tempPos in bpIC)
-            {
-                RepertoirePosition repTemp = this.bomPositionManager.NewRepertoirePosition(tempPos.Fen, this._gidRepertoire, enmColor.Black);
-                repTemp.Comment = tempPos.Comment;
-                repTemp.PositionEvaluation = tempPos.Evaluation;
-
-                Guid gidTemp = tempPos.PositionId;
-
-                // The first move of a Black position is written in the same call as the position.
-                // The remaining moves go through _cmdMove.
-                int nNumberOfMoves = tempPos.GetNumberOfMoves();
-                if (nNumberOfMoves > 0)
-                {
-                    //insert position and move
-                    impMoveTemp = tempPos.GetMove(0);
-                    // A Black move leads to a position with White to move, whose ID was set in the
-                    // first phase.
-                    impPosTemp = (ImportPosition)this._whitePositions[impMoveTemp.FenAfter];
-                    repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
-                        impPosTemp.PositionId, impMoveTemp.San, 0, true);
-                    repTempMove.Ply = impMoveTemp.Ply;
-                    repTempMove.Comment = impMoveTemp.Comment;
-                    repTempMove.MoveEvaluation = impMoveTemp.Evaluation;
-                    //add move first check for position existance necessary
-                    tempPos.PositionId = this.bomPositionManager.CheckAndAddRepertoirePositionAndMove(repTemp, repTempMove, this._cmdPositionAndMove);
-                }
-                else
-                {
-                    //only position, no move existing
+                    RepertoirePosition repTemp = this.bomPositionManager.NewRepertoirePosition(tempPos.Fen, this._gidRepertoire, enmColor.White);
+                    Guid gidTemp = tempPos.PositionId;
+                    // Returns the existing or the new ID. An ID that differs from the one held
+                    // beforehand marks the position as new, which lets later move inserts skip the
+                    // existence check.
                     tempPos.PositionId = this.bomPositionManager.CheckAndAddRepertoirePosition(repTemp, this._cmdPosition);
-                }
-                if (tempPos.PositionId != gidTemp)
-                {
-                    tempPos.NewPosition = true;
-                }
-                else
-                {
-                    tempPos.NewPosition = false;
-                }
-                this._insertCounter++;
-
-                for (i = 1; i < nNumberOfMoves; i++)
-                {
-                    impMoveTemp = tempPos.GetMove(i);
-                    impPosTemp = (ImportPosition)this._whitePositions[impMoveTemp.FenAfter];
-                    repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
-                        impPosTemp.PositionId, impMoveTemp.San, 0, true);
-                    repTempMove.Ply = impMoveTemp.Ply;
-                    repTempMove.Comment = impMoveTemp.Comment;
-                    repTempMove.MoveEvaluation = impMoveTemp.Evaluation;
-                    // If either end of the move is new, the move cannot exist yet, so the
-                    // existence check is skipped.
-                    if (tempPos.NewPosition || impPosTemp.NewPosition)
+                    if (tempPos.PositionId != gidTemp)
                     {
-                        //position new, no check necessary
-                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
+                        tempPos.NewPosition = true;
                     }
                     else
                     {
-                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
+                        tempPos.NewPosition = false;
                     }
-                }//for
-            }//foreach
-            this.tsInsertBlackPosition = DateTime.Now.Subtract(dtStartInsertPositions);
 
-            #region Insert White Moves
-
-            // loops through positions with hastable with moves WHITE
-            dtStartInsertPositions = DateTime.Now;
-            this._insertCounter = 0;
-            this.lblPatient.Text = this.GetLocalization("Info.InsertingWhiteMoves");
-            // Uses the unique White moves counted during parsing.
-            this.progBar.Maximum = this._uniqueWhiteMovesCounter;
-
-
-            ICollection valuesWPIC = this._whitePositions.Values;
-            foreach (ImportPosition tempPos in valuesWPIC)
-            {
-                for (j = 0; j < tempPos.GetNumberOfMoves(); j++)
-                {
-                    impMoveTemp = tempPos.GetMove(j);
-                    // A White move leads to a position with Black to move, whose ID was set in the
-                    // Black phase.
-                    impPosTemp = (ImportPosition)this._blackPositions[impMoveTemp.FenAfter];
-                    repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
-                        impPosTemp.PositionId, impMoveTemp.San, 0, true);
-                    repTempMove.Ply = impMoveTemp.Ply;
-                    repTempMove.Comment = impMoveTemp.Comment;
-                    repTempMove.MoveEvaluation = impMoveTemp.Evaluation;
-                    if (tempPos.NewPosition || impPosTemp.NewPosition)
-                    {
-                        //position new, no check necessary
-                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
-                    }
-                    else
-                    {
-                        RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
-                    }
+                    repTemp.Comment = tempPos.Comment;
+                    repTemp.PositionEvaluation = tempPos.Evaluation;
                     this._insertCounter++;
                 }
+                this.tsInsertWhitePosition = DateTime.Now.Subtract(dtStartInsertPositions);
+
+                dtStartInsertPositions = DateTime.Now;
+                this._insertCounter = 0;
+                RepertoireMove repTempMove;
+                ImportMove impMoveTemp;
+                ImportPosition impPosTemp;
+                int i;
+                int j;
+
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.lblPatient.Text = this.GetLocalization("Info.InsertingBlackPositions");
+                    this.progBar.Maximum = this._blackPositions.Count;
+                }));
+
+                ICollection bpIC = this._blackPositions.Values;
+                foreach (ImportPosition tempPos in bpIC)
+                {
+                    RepertoirePosition repTemp = this.bomPositionManager.NewRepertoirePosition(tempPos.Fen, this._gidRepertoire, enmColor.Black);
+                    repTemp.Comment = tempPos.Comment;
+                    repTemp.PositionEvaluation = tempPos.Evaluation;
+
+                    Guid gidTemp = tempPos.PositionId;
+
+                    // The first move of a Black position is written in the same call as the position.
+                    // The remaining moves go through _cmdMove.
+                    int nNumberOfMoves = tempPos.GetNumberOfMoves();
+                    if (nNumberOfMoves > 0)
+                    {
+                        //insert position and move
+                        impMoveTemp = tempPos.GetMove(0);
+                        // A Black move leads to a position with White to move, whose ID was set in the
+                        // first phase.
+                        impPosTemp = (ImportPosition)this._whitePositions[impMoveTemp.FenAfter];
+                        repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
+                            impPosTemp.PositionId, impMoveTemp.San, 0, true);
+                        repTempMove.Ply = impMoveTemp.Ply;
+                        repTempMove.Comment = impMoveTemp.Comment;
+                        repTempMove.MoveEvaluation = impMoveTemp.Evaluation;
+                        //add move first check for position existance necessary
+                        tempPos.PositionId = this.bomPositionManager.CheckAndAddRepertoirePositionAndMove(repTemp, repTempMove, this._cmdPositionAndMove);
+                    }
+                    else
+                    {
+                        //only position, no move existing
+                        tempPos.PositionId = this.bomPositionManager.CheckAndAddRepertoirePosition(repTemp, this._cmdPosition);
+                    }
+                    if (tempPos.PositionId != gidTemp)
+                    {
+                        tempPos.NewPosition = true;
+                    }
+                    else
+                    {
+                        tempPos.NewPosition = false;
+                    }
+                    this._insertCounter++;
+
+                    for (i = 1; i < nNumberOfMoves; i++)
+                    {
+                        impMoveTemp = tempPos.GetMove(i);
+                        impPosTemp = (ImportPosition)this._whitePositions[impMoveTemp.FenAfter];
+                        repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
+                            impPosTemp.PositionId, impMoveTemp.San, 0, true);
+                        repTempMove.Ply = impMoveTemp.Ply;
+                        repTempMove.Comment = impMoveTemp.Comment;
+                        repTempMove.MoveEvaluation = impMoveTemp.Evaluation;
+                        // If either end of the move is new, the move cannot exist yet, so the
+                        // existence check is skipped.
+                        if (tempPos.NewPosition || impPosTemp.NewPosition)
+                        {
+                            //position new, no check necessary
+                            RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
+                        }
+                        else
+                        {
+                            RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
+                        }
+                    }//for
+                }//foreach
+                this.tsInsertBlackPosition = DateTime.Now.Subtract(dtStartInsertPositions);
+
+                #region Insert White Moves
+
+                // loops through positions with hastable with moves WHITE
+                dtStartInsertPositions = DateTime.Now;
+                this._insertCounter = 0;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.lblPatient.Text = this.GetLocalization("Info.InsertingWhiteMoves");
+                    // Uses the unique White moves counted during parsing.
+                    this.progBar.Maximum = this._uniqueWhiteMovesCounter;
+                }));
+
+
+                ICollection valuesWPIC = this._whitePositions.Values;
+                foreach (ImportPosition tempPos in valuesWPIC)
+                {
+                    for (j = 0; j < tempPos.GetNumberOfMoves(); j++)
+                    {
+                        impMoveTemp = tempPos.GetMove(j);
+                        // A White move leads to a position with Black to move, whose ID was set in the
+                        // Black phase.
+                        impPosTemp = (ImportPosition)this._blackPositions[impMoveTemp.FenAfter];
+                        repTempMove = RepertoireMoveManager.NewRepertoireMove(this._gidRepertoire, tempPos.PositionId,
+                            impPosTemp.PositionId, impMoveTemp.San, 0, true);
+                        repTempMove.Ply = impMoveTemp.Ply;
+                        repTempMove.Comment = impMoveTemp.Comment;
+                        repTempMove.MoveEvaluation = impMoveTemp.Evaluation;
+                        if (tempPos.NewPosition || impPosTemp.NewPosition)
+                        {
+                            //position new, no check necessary
+                            RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, false);
+                        }
+                        else
+                        {
+                            RepertoireMoveManager.CheckAndAddRepertoireMove(repTempMove, this._cmdMove, true);
+                        }
+                        this._insertCounter++;
+                    }
+                }
+                this.tsInsertWhiteMoves = DateTime.Now.Subtract(dtStartInsertPositions);
+                #endregion
+
+                this.Invoke(new MethodInvoker(delegate { this.lblPatient.Text = this.GetLocalization("Info.CommittingInserts"); }));
+                dtStartInsertPositions = DateTime.Now;
+                DatabaseHelper.Commit();
+                this.tsComitting = DateTime.Now.Subtract(dtStartInsertPositions);
+
+                // Pending ends the waiting loop in StartImport.
+                this._stateInsertingIntoDatabase = enmState.Pending;
             }
-            this.tsInsertWhiteMoves = DateTime.Now.Subtract(dtStartInsertPositions);
-            #endregion
-
-            this.lblPatient.Text = this.GetLocalization("Info.CommittingInserts");
-            dtStartInsertPositions = DateTime.Now;
-            DatabaseHelper.Commit();
-            this.tsComitting = DateTime.Now.Subtract(dtStartInsertPositions);
-
-            // Pending ends the waiting loop in StartImport.
-            this._stateInsertingIntoDatabase = enmState.Pending;
+            catch (Exception error)
+            {
+                // A failure, or the abort button, rolls the open transaction back. Cancel ends the
+                // waiting loop in StartImport; only a failure is shown.
+                DatabaseHelper.Rollback();
+                if (!(error is ThreadAbortException))
+                {
+                    MessageBox.Show("An error occured while inserting into the database: " + error.Message);
+                }
+                this._stateInsertingIntoDatabase = enmState.Cancel;
+            }
         }
 
         /// <summary>
